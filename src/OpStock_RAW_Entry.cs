@@ -12,6 +12,7 @@ using System.Data.SqlTypes;
 
 using NorsaTra.BusinessLayer;
 using NorsaTra.DataLayer;
+using DataObject = NorsaTra.BusinessLayer.DataObject;
 
 #endregion
 

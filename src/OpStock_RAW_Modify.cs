@@ -554,7 +554,7 @@ namespace NorsaTra
                                              "', puric_quantity = '" + SqlText(dataObject.DO_Puric_Quantity) +
                                              "', puric_mod_dt = '" + TELNOLOR_Setting.GetCD_MMddyyyyTime() +
                                              "', puric_remarks = '" + SqlText(dataObject.DO_Puric_Remarks) + "', puric_uid = '" +
-                                             SqlText(TELNOLOR_MDIParent.Coils_User_Code) +
+                                             SqlText(TELNOLOR_MDIParent.Coils_User_Code.ToString()) +
                                              "'" +
                                              "  WHERE puric_id = '" + SqlText(dataObject.DO_Puric_ID) +
                                              "'  AND puric_pur_id = '" + SqlText(dataObject.DO_Puric_Pur_ID) +

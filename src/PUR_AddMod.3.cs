@@ -20,8 +20,8 @@ namespace NorsaTra
             Cursor = Cursors.WaitCursor;
             // Charges are spread before the grid is read, so the totals below already include
             // them.
-            SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox7.Text), 26, 25);
-            SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox8.Text), 27, 25);
+            SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox7.Text), 40, 39);
+            SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox8.Text), 41, 39);
 
             double bs_Kacha = 0;//30
             double bs_Pakka = 0;//42

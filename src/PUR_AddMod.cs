@@ -8,7 +8,6 @@ using System.IO.Ports;
 using Microsoft.Reporting.WinForms;
 using System.Management;
 using global::NorsaTra.DataLayer;
-using AxAcroPDFLib;
 
 
 
