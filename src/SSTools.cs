@@ -23,9 +23,16 @@ namespace SSTools
 
     public class DGView : DataGridView
     {
+        // Mono paints no cell text under a Raised cell border or after AutoResizeRows, so the
+        // grid keeps its default border and its row heights.
+        public new DataGridViewCellBorderStyle CellBorderStyle { get; set; }
+
+        public new void AutoResizeRows()
+        {
+        }
     }
 
-    public class DGV_Second : DataGridView
+    public class DGV_Second : DGView
     {
     }
 }

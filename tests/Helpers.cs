@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using System.Configuration;
+
+namespace NorsaTra.Tests
+{
+    /// <summary>Reaches the forms' controls and handlers as the program's events do, and answers their message boxes.</summary>
+    static class Helpers
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        public static object Call(object form, string name, params object[] args)
+        {
+            return form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        static NpgsqlConnection Connect()
+        {
+            NpgsqlConnection connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["NorsaTra"].ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        /// <summary>Recreates the tables from db/schema.sql and db/sample.sql.</summary>
+        public static void ResetDatabase()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "db", "schema.sql")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            using (NpgsqlConnection connection = Connect())
+            {
+                string sql = "DROP SCHEMA public CASCADE; CREATE SCHEMA public;" + File.ReadAllText(Path.Combine(dir, "db", "schema.sql")) + File.ReadAllText(Path.Combine(dir, "db", "sample.sql"));
+                new NpgsqlCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (NpgsqlConnection connection = Connect())
+            {
+                return new NpgsqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        /// <summary>Runs the action while a timer answers each message box it shows with the next answer; returns the boxes' texts.</summary>
+        public static List<string> Answering(Action action, params DialogResult[] answers)
+        {
+            List<string> texts = new List<string>();
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                        {
+                            texts.Add((string)open.GetType().GetField("msgbox_text", Any).GetValue(open));
+                            open.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
