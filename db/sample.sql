@@ -33,7 +33,7 @@ INSERT INTO pur_coils (puric_id, puric_pur_id, puric_puri_id, puric_type, puric_
     puric_icode, puric_digit, puric_perbox, puric_ucode, puric_batch, puric_hrc, puric_heat, puric_pallet, puric_grade, puric_finish, puric_edge, puric_quality,
     puric_width, puric_thick, puric_slitsize, puric_quantity, puric_coil1, puric_coil2, puric_coil3, puric_status, puric_new_dt, puric_mod_dt, puric_remarks, puric_uid) VALUES
     (1, 1, 1, 2, 0, current_date, '0', current_date, 0, 1, 1, 3, 1, 1, 'B101', 'HRC', 'H501', 'P1', 'E250', 'MILL', 'ME', 'IS 2062', 1250, 2.00, '', 12.000, '26A', '1', 'A', 0, current_date, now(), '', 1),
-    (2, 2, 2, 2, 0, current_date, '0', current_date, 0, 2, 2, 3, 1, 1, 'B102', 'CRC', 'H502', 'P2', 'D', 'BRIGHT', 'TE', 'CRCA', 1000, 1.20, '', 9.500, '26A', '2', 'A', 0, current_date, now(), '', 1);
+    (2, 2, 2, 2, 0, current_date, '0', current_date, 0, 2, 2, 3, 1, 1, 'B102', 'CRC', 'H502', 'P2', 'D', 'BRIGHT', 'TE', 'CRCA', 1000, 1.20, '500', 9.500, '26B', '2', 'B', 0, current_date, now(), '', 1);
 
 -- finished coils: 1 and 2 slit from opening coil 1, 3 of stock type 2 (only its own id), 4 of a second item
 INSERT INTO wipr_item (wipri_id, wipri_wipr_id, wipri_puric_id, wipri_puric_pur_id, wipri_puric_puri_id, wipri_icode, wipri_no, wipri_dt,

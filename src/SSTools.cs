@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace SSTools
@@ -19,6 +20,13 @@ namespace SSTools
 
     public class DTPicker : DateTimePicker
     {
+        // Text as the .NET picker reads and writes it, which Mono's does not: the value in the
+        // picker's format, and any date text of the culture parsed back.
+        public override string Text
+        {
+            get { return Format == DateTimePickerFormat.Custom ? Value.ToString(CustomFormat) : base.Text; }
+            set { Value = DateTime.Parse(value); }
+        }
     }
 
     public class DGView : DataGridView

@@ -22,7 +22,7 @@ namespace NorsaTra
         /// <summary>A date picker's text in the company format as a SQL date (yyyy-MM-dd).</summary>
         public static string YYYYmmDD(string date)
         {
-            return DateTime.ParseExact(date, TELNOLOR_MDIParent.Coils_Company_Date_Format, CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
+            return DateTime.ParseExact(date, TELNOLOR_MDIParent.Coils_Company_Date_Format, null).ToString("yyyy-MM-dd");
         }
 
         public static string GetCD_MMddyyyyTime()

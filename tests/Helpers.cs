@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Npgsql;
-using System.Configuration;
 
 namespace NorsaTra.Tests
 {
-    /// <summary>Reaches the forms' controls and handlers as the program's events do, and answers their message boxes.</summary>
+    /// <summary>Opens the forms from the main window's menu, reaches their controls and handlers as their events do, and answers their message boxes.</summary>
     static class Helpers
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -21,6 +22,20 @@ namespace NorsaTra.Tests
         public static object Call(object form, string name, params object[] args)
         {
             return form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        /// <summary>Clicks the main window's menu entry and returns the child form it opened.</summary>
+        public static T Open<T>(string menuText) where T : Form
+        {
+            TELNOLOR_MDIParent main = new TELNOLOR_MDIParent();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(item => item.Text == menuText).PerformClick();
+            return (T)main.MdiChildren.Single();
+        }
+
+        public static void Close(Form child)
+        {
+            (child.MdiParent ?? child).Dispose();
         }
 
         static NpgsqlConnection Connect()
@@ -38,18 +53,22 @@ namespace NorsaTra.Tests
             {
                 dir = Path.GetDirectoryName(dir);
             }
+            Execute("DROP SCHEMA public CASCADE; CREATE SCHEMA public;" + File.ReadAllText(Path.Combine(dir, "db", "schema.sql")) + File.ReadAllText(Path.Combine(dir, "db", "sample.sql")));
+        }
+
+        public static void Execute(string sql)
+        {
             using (NpgsqlConnection connection = Connect())
             {
-                string sql = "DROP SCHEMA public CASCADE; CREATE SCHEMA public;" + File.ReadAllText(Path.Combine(dir, "db", "schema.sql")) + File.ReadAllText(Path.Combine(dir, "db", "sample.sql"));
                 new NpgsqlCommand(sql, connection).ExecuteNonQuery();
             }
         }
 
-        public static object Scalar(string sql)
+        public static string Scalar(string sql)
         {
             using (NpgsqlConnection connection = Connect())
             {
-                return new NpgsqlCommand(sql, connection).ExecuteScalar();
+                return Convert.ToString(new NpgsqlCommand(sql, connection).ExecuteScalar());
             }
         }
 
