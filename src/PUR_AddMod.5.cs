@@ -205,13 +205,13 @@ namespace NorsaTra
                 "        " + PARTY_ADDRS,
                 "Bill No. : " + ctBox10.Text + "    Bill Date : " + dtPicker2.Text,
                 "",
-                string.Format("{0,-24}{1,10}{2,9}{3,11}{4,9}{5,9}{6,9}{7,11}", "Item", "Quantity", "Rate", "Taxable", "I-GST", "C-GST", "S-GST", "Total")
+                string.Format("{0,-20}{1,10}{2,9}{3,11}{4,9}{5,9}{6,9}{7,11}", "Item", "Quantity", "Rate", "Taxable", "I-GST", "C-GST", "S-GST", "Total")
             };
             foreach (DataGridViewRow row in dgView1.Rows)
             {
                 if (!row.IsNewRow)
                 {
-                    lines.Add(string.Format("{0,-24}{1,10}{2,9}{3,11}{4,9}{5,9}{6,9}{7,11}", row.Cells[4].Value, row.Cells[30].Value, row.Cells[38].Value,
+                    lines.Add(string.Format("{0,-20}{1,10}{2,9}{3,11}{4,9}{5,9}{6,9}{7,11}", row.Cells[4].Value, row.Cells[30].Value, row.Cells[38].Value,
                         row.Cells[42].Value, row.Cells[45].Value, row.Cells[47].Value, row.Cells[49].Value, row.Cells[59].Value));
                 }
             }
@@ -221,7 +221,7 @@ namespace NorsaTra
             document.DocumentName = "GRN " + ntBox1.Text;
             document.PrintPage += (s, e) =>
             {
-                using (Font font = new Font(FontFamily.GenericMonospace, 8))
+                using (Font font = new Font(FontFamily.GenericMonospace, 7))
                 {
                     float y = e.MarginBounds.Top;
                     foreach (string text in lines)
