@@ -68,8 +68,8 @@ namespace NorsaTra.DataLayer
                 + " AND strpos(lower(coalesce(c.puric_slitsize, '')), lower($5)) > 0 AND strpos(lower(coalesce(c.puric_coil1, '')), lower($6)) > 0"
                 + " AND strpos(lower(coalesce(c.puric_coil2, '')), lower($7)) > 0 AND strpos(lower(coalesce(c.puric_coil3, '')), lower($8)) > 0"
                 + " ORDER BY c.puric_id",
-                DO.DO_Puric_IName ?? "", DO.DO_Puric_BatchNo ?? "", DO.DO_Puric_HeatNo ?? "", DO.DO_Puric_Grade ?? "",
-                DO.DO_Puric_SlitSize ?? "", DO.DO_Puric_Coil_NoYM ?? "", DO.DO_Puric_Coil_NoSR ?? "", DO.DO_Puric_Coil_NoAZ ?? ""));
+                DO.DO_Puric_IName, DO.DO_Puric_BatchNo, DO.DO_Puric_HeatNo, DO.DO_Puric_Grade,
+                DO.DO_Puric_SlitSize, DO.DO_Puric_Coil_NoYM, DO.DO_Puric_Coil_NoSR, DO.DO_Puric_Coil_NoAZ));
         }
 
         public static DataTable Get_RAW_OpeningStock_For_Modify(DataObject DO)
