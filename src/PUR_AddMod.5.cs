@@ -43,7 +43,10 @@ namespace NorsaTra
             ntBox4.Text = ntBox7.Text = ntBox8.Text = ntBox9.Text = ntBox10.Text = ntBox11.Text = ntBox12.Text = "0";
             cbBox2.DisplayMember = "pn_name";
             cbBox2.ValueMember = "pn_code";
-            cbBox2.DataSource = DataProvider_1Reporting.Get_Purchase_Nature();
+            // a blank first row, as the party box has, so that no nature is chosen until the user chooses one
+            DataTable natures = DataProvider_1Reporting.Get_Purchase_Nature();
+            natures.Rows.InsertAt(natures.NewRow(), 0);
+            cbBox2.DataSource = natures;
             Load_Setting_dgView();
             Load_Setting_dgV_Second();
             Load_Setting_dgV_Second3();
@@ -52,7 +55,7 @@ namespace NorsaTra
 
         private void cbBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            label18.Text = cbBox2.SelectedIndex < 0 ? "0" : cbBox2.SelectedValue.ToString();
+            label18.Text = cbBox2.SelectedIndex > 0 ? cbBox2.SelectedValue.ToString() : "0";
         }
 
         /// <summary>The chosen party: its code, state, name and address, and its pending order lines in dgV_Second3.</summary>
@@ -107,6 +110,8 @@ namespace NorsaTra
             {
                 return;
             }
+            // the lines are the chosen party's; Load_Setting_dgView sets the state back to the company's after a save
+            PartyState_Code = ((DataRowView)cbBox1.SelectedItem)["pi_state_code"].ToString();
             DataObject DO = new DataObject();
             DO.DO_ItemInfo_Name = line.Cells[2].Value.ToString();
             DataRow item = DataProvider_1Reporting.Get_Item_Info_From_Item_Name_For_MRN(DO).Rows[0];
@@ -221,7 +226,16 @@ namespace NorsaTra
             document.DocumentName = "GRN " + ntBox1.Text;
             document.PrintPage += (s, e) =>
             {
-                using (Font font = new Font(FontFamily.GenericMonospace, 7))
+                // 7 pt, or smaller where the page's Graphics measures a line wider than the margins
+                float size = 7;
+                using (Font probe = new Font(FontFamily.GenericMonospace, 7))
+                {
+                    foreach (string text in lines)
+                    {
+                        size = Math.Min(size, 7 * e.MarginBounds.Width / e.Graphics.MeasureString(text, probe).Width);
+                    }
+                }
+                using (Font font = new Font(FontFamily.GenericMonospace, size))
                 {
                     float y = e.MarginBounds.Top;
                     foreach (string text in lines)

@@ -38,6 +38,50 @@ namespace SSTools
         public new void AutoResizeRows()
         {
         }
+
+        // Mono's CommitEdit raises CellValidating and CellValidated before it stores the edited
+        // value in the cell (.NET stores it first), so a CellValidated handler would read the old
+        // value and what it wrote would be overwritten. While a cell is edited, CellValidated
+        // waits for CellEndEdit, which Mono raises once the value is stored; in the new row, whose
+        // cells read empty until Mono adds the next new row, it waits for the CellLeave after that.
+        private DataGridViewCellEventArgs editedCellValidated;
+
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode)
+            {
+                editedCellValidated = e;
+            }
+            else
+            {
+                base.OnCellValidated(e);
+            }
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex != NewRowIndex)
+            {
+                RaiseEditedCellValidated();
+            }
+            base.OnCellEndEdit(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            RaiseEditedCellValidated();
+            base.OnCellLeave(e);
+        }
+
+        private void RaiseEditedCellValidated()
+        {
+            DataGridViewCellEventArgs validated = editedCellValidated;
+            editedCellValidated = null;
+            if (validated != null)
+            {
+                base.OnCellValidated(validated);
+            }
+        }
     }
 
     public class DGV_Second : DGView

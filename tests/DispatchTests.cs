@@ -37,17 +37,6 @@ namespace NorsaTra.Tests
             Call(form, "dgV_Second1_DoubleClick", pending, EventArgs.Empty);
         }
 
-        static void Gross(Dispatch_AddMod form, int row, string weight)
-        {
-            DGView list = Field<DGView>(form, "dgView1");
-            list.EditMode = DataGridViewEditMode.EditProgrammatically;
-            list.CurrentCell = list.Rows[row].Cells[17];
-            list.CurrentCell = list.Rows[row].Cells[17];
-            Call(form, "dgView1_CellEnter", list, new DataGridViewCellEventArgs(17, row));
-            list.Rows[row].Cells[17].Value = weight;
-            Call(form, "dgView1_CellValidated", list, new DataGridViewCellEventArgs(17, row));
-        }
-
         [Fact]
         public void Packing_list_is_saved_and_the_next_number_proposed()
         {
@@ -61,8 +50,8 @@ namespace NorsaTra.Tests
             Assert.Equal("1.8750", Field<Label>(form, "label8").Text);
             Assert.Equal("950.75", Field<Label>(form, "label9").Text);
             Assert.Equal("2", Field<Label>(form, "label11").Text);
-            Gross(form, 0, "1");
-            Gross(form, 1, "1.05");
+            Type(Field<DGView>(form, "dgView1"), 0, 17, "1");
+            Type(Field<DGView>(form, "dgView1"), 1, 17, "1.05");
             Assert.Equal("2.0500", Field<Label>(form, "label13").Text);
             Field<CTBox>(form, "ctBox1").Text = "SHREE STEELS";
             var texts = Answering(() => Call(form, "button3_Click", null, EventArgs.Empty), DialogResult.Yes);

@@ -33,6 +33,21 @@ namespace NorsaTra.Tests
             return (T)main.MdiChildren.Single();
         }
 
+        /// <summary>Types the text into a grid's cell as a user does, through its editing control, and leaves it for the next visible cell of the row.</summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.CurrentCell = grid.Rows[row].Cells[column]; // Mono moves to another row on the second set only
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            int next = column + 1;
+            while (!grid.Columns[next].Visible)
+            {
+                next++;
+            }
+            grid.CurrentCell = grid.Rows[row].Cells[next];
+        }
+
         public static void Close(Form child)
         {
             (child.MdiParent ?? child).Dispose();

@@ -15,21 +15,15 @@ namespace NorsaTra.Tests
             ResetDatabase();
         }
 
-        /// <summary>Types a value into a J1 cell and leaves it, as CellValidated sees it (the cell's value set, not an editor's).</summary>
-        static void Type(OpStock_RAW_Entry form, int row, int column, object value)
+        static void Type(OpStock_RAW_Entry form, int row, int column, string text)
         {
-            DGView grid = Field<DGView>(form, "dgView1");
-            grid.EditMode = DataGridViewEditMode.EditProgrammatically;
-            grid.Rows[row].Cells[column].Value = value;
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.CurrentCell = grid.Rows[row].Cells[column]; // Mono moves to a just-added row on the second set only
-            Call(form, "dgView1_CellValidated", grid, new DataGridViewCellEventArgs(column, row));
+            Helpers.Type(Field<DGView>(form, "dgView1"), row, column, text);
         }
 
         static int NewCoil(OpStock_RAW_Entry form, string item, string quantity, string coilNo)
         {
             DGView grid = Field<DGView>(form, "dgView1");
-            int row = grid.Rows.Add();
+            int row = grid.NewRowIndex;
             Type(form, row, 1, item);
             Type(form, row, 14, quantity);
             Type(form, row, 16, "26l");

@@ -33,8 +33,7 @@ namespace NorsaTra.Tests
             DGView items = Field<DGView>(form, "dgView1");
             foreach (DataGridViewRow row in items.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
             {
-                row.Cells[38].Value = rate;
-                Call(form, "dgView1_CellValidated", items, new DataGridViewCellEventArgs(38, row.Index));
+                Type(items, row.Index, 38, rate);
             }
             DGV_Second coils = Field<DGV_Second>(form, "dgV_Second1");
             foreach (DataGridViewRow row in coils.Rows)
@@ -77,6 +76,33 @@ namespace NorsaTra.Tests
             DataGridViewRow item = Field<DGView>(form, "dgView1").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
             Assert.Equal(new object[] { "15250.00", "2745.00", "0", "0" }, new[] { item.Cells[42].Value, item.Cells[45].Value, item.Cells[47].Value, item.Cells[49].Value });
             Assert.Equal("17995.00", Field<Label>(form, "label17").Text);
+            Close(form);
+        }
+
+        [Fact]
+        public void Line_taken_after_add_more_is_taxed_by_its_party()
+        {
+            PUR_AddMod form = Open<PUR_AddMod>("Purchase Entry");
+            Assert.Equal("0", Field<Label>(form, "label18").Text);
+            CBBox parties = Field<CBBox>(form, "cbBox1");
+            Call(form, "cbBox1_Enter", parties, EventArgs.Empty);
+            parties.SelectedIndex = parties.FindStringExact("MUMBAI METALS");
+            DGV_Second lines = Field<DGV_Second>(form, "dgV_Second3");
+            lines.CurrentCell = lines.Rows[0].Cells[0];
+            Call(form, "dgV_Second3_DoubleClick", lines, EventArgs.Empty);
+            DGView items = Field<DGView>(form, "dgView1");
+            Type(items, 0, 38, "1000");
+            Field<DGV_Second>(form, "dgV_Second1").Rows[0].Cells[15].Value = "1";
+            CBBox natures = Field<CBBox>(form, "cbBox2");
+            natures.SelectedIndex = natures.FindStringExact("RAW MATERIAL");
+            Field<CTBox>(form, "ctBox10").Text = "INV-8";
+            Field<NTBox>(form, "ntBox4").Text = Field<Label>(form, "label17").Text;
+            Assert.Contains("add more new records", Save(form, DialogResult.Yes));
+
+            lines.CurrentCell = lines.Rows[0].Cells[0];
+            Call(form, "dgV_Second3_DoubleClick", lines, EventArgs.Empty);
+            Type(items, 0, 38, "1000");
+            Assert.Equal(new object[] { "1305.00", "0", "0" }, new[] { items.Rows[0].Cells[45].Value, items.Rows[0].Cells[47].Value, items.Rows[0].Cells[49].Value });
             Close(form);
         }
 
@@ -137,8 +163,8 @@ namespace NorsaTra.Tests
             refused(() => amount.Text = "1", () => amount.Text = Field<Label>(form, "label17").Text, "Grand total & Purchase bill amount not match");
             Label party = Field<Label>(form, "label3");
             refused(() => party.Text = "0", () => party.Text = "1", "check party name");
-            Label nature = Field<Label>(form, "label18");
-            refused(() => nature.Text = "0", () => nature.Text = "1", "check Nature");
+            CBBox nature = Field<CBBox>(form, "cbBox2");
+            refused(() => nature.SelectedIndex = 0, () => nature.SelectedIndex = nature.FindStringExact("RAW MATERIAL"), "check Nature");
             refused(() => number.Text = "1", () => number.Text = "2", "already Exist");
             DTPicker date = Field<DTPicker>(form, "dtPicker1");
             refused(() => date.Value = DateTime.Today.AddDays(-1), () => date.Value = DateTime.Today, "less than the last date");
