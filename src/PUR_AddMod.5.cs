@@ -226,7 +226,12 @@ namespace NorsaTra
             document.DocumentName = "GRN " + ntBox1.Text;
             document.PrintPage += (s, e) =>
             {
+                // Mono's printer Graphics prints a unit as a point, where MarginBounds counts hundredths of an inch;
                 // 7 pt, or smaller where the page's Graphics measures a line wider than the margins
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                }
                 float size = 7;
                 using (Font probe = new Font(FontFamily.GenericMonospace, 7))
                 {

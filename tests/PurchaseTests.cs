@@ -16,15 +16,15 @@ namespace NorsaTra.Tests
             ResetDatabase();
         }
 
-        /// <summary>Opens the receipt, chooses the party and takes its order lines at the rate, as double-clicks and typing do.</summary>
-        static PUR_AddMod Receipt(string party, string rate)
+        /// <summary>Opens the receipt, chooses the party and the nature (none for null) and takes its order lines (all or lineCount) at the rate, as double-clicks and typing do.</summary>
+        static PUR_AddMod Receipt(string party, string rate, int lineCount = int.MaxValue, string nature = "RAW MATERIAL")
         {
             PUR_AddMod form = Open<PUR_AddMod>("Purchase Entry");
             CBBox parties = Field<CBBox>(form, "cbBox1");
             Call(form, "cbBox1_Enter", parties, EventArgs.Empty);
             parties.SelectedIndex = parties.FindStringExact(party);
             DGV_Second lines = Field<DGV_Second>(form, "dgV_Second3");
-            while (lines.Rows.Count > 0)
+            while (lines.Rows.Count > 0 && lineCount-- > 0)
             {
                 lines.CurrentCell = lines.Rows[0].Cells[0];
                 lines.CurrentCell = lines.Rows[0].Cells[0];
@@ -40,8 +40,11 @@ namespace NorsaTra.Tests
             {
                 row.Cells[15].Value = (row.Index + 1).ToString();
             }
-            CBBox natures = Field<CBBox>(form, "cbBox2");
-            natures.SelectedIndex = natures.FindStringExact("RAW MATERIAL");
+            if (nature != null)
+            {
+                CBBox natures = Field<CBBox>(form, "cbBox2");
+                natures.SelectedIndex = natures.FindStringExact(nature);
+            }
             Field<CTBox>(form, "ctBox10").Text = "INV-7";
             Field<NTBox>(form, "ntBox4").Text = Field<Label>(form, "label17").Text;
             return form;
@@ -82,25 +85,12 @@ namespace NorsaTra.Tests
         [Fact]
         public void Line_taken_after_add_more_is_taxed_by_its_party()
         {
-            PUR_AddMod form = Open<PUR_AddMod>("Purchase Entry");
-            Assert.Equal("0", Field<Label>(form, "label18").Text);
-            CBBox parties = Field<CBBox>(form, "cbBox1");
-            Call(form, "cbBox1_Enter", parties, EventArgs.Empty);
-            parties.SelectedIndex = parties.FindStringExact("MUMBAI METALS");
+            PUR_AddMod form = Receipt("MUMBAI METALS", "1000", 1);
+            Assert.Contains("add more new records", Save(form, DialogResult.Yes));
             DGV_Second lines = Field<DGV_Second>(form, "dgV_Second3");
             lines.CurrentCell = lines.Rows[0].Cells[0];
             Call(form, "dgV_Second3_DoubleClick", lines, EventArgs.Empty);
             DGView items = Field<DGView>(form, "dgView1");
-            Type(items, 0, 38, "1000");
-            Field<DGV_Second>(form, "dgV_Second1").Rows[0].Cells[15].Value = "1";
-            CBBox natures = Field<CBBox>(form, "cbBox2");
-            natures.SelectedIndex = natures.FindStringExact("RAW MATERIAL");
-            Field<CTBox>(form, "ctBox10").Text = "INV-8";
-            Field<NTBox>(form, "ntBox4").Text = Field<Label>(form, "label17").Text;
-            Assert.Contains("add more new records", Save(form, DialogResult.Yes));
-
-            lines.CurrentCell = lines.Rows[0].Cells[0];
-            Call(form, "dgV_Second3_DoubleClick", lines, EventArgs.Empty);
             Type(items, 0, 38, "1000");
             Assert.Equal(new object[] { "1305.00", "0", "0" }, new[] { items.Rows[0].Cells[45].Value, items.Rows[0].Cells[47].Value, items.Rows[0].Cells[49].Value });
             Close(form);
@@ -144,7 +134,7 @@ namespace NorsaTra.Tests
         public void Save_refuses_an_incomplete_or_wrong_bill()
         {
             Execute("INSERT INTO pur_info (pur_id, pur_type, pur_mrn_no, pur_mrn_dt, pur_pcode, pur_ncode) VALUES (1, 1, 1, current_date, 2, 1)");
-            PUR_AddMod form = Receipt("SHREE STEELS", "100");
+            PUR_AddMod form = Receipt("SHREE STEELS", "100", nature: null);
             NTBox number = Field<NTBox>(form, "ntBox1");
             Assert.Equal("2", number.Text);
             number.Text = "1";
@@ -164,7 +154,7 @@ namespace NorsaTra.Tests
             Label party = Field<Label>(form, "label3");
             refused(() => party.Text = "0", () => party.Text = "1", "check party name");
             CBBox nature = Field<CBBox>(form, "cbBox2");
-            refused(() => nature.SelectedIndex = 0, () => nature.SelectedIndex = nature.FindStringExact("RAW MATERIAL"), "check Nature");
+            refused(() => { }, () => nature.SelectedIndex = nature.FindStringExact("RAW MATERIAL"), "check Nature");
             refused(() => number.Text = "1", () => number.Text = "2", "already Exist");
             DTPicker date = Field<DTPicker>(form, "dtPicker1");
             refused(() => date.Value = DateTime.Today.AddDays(-1), () => date.Value = DateTime.Today, "less than the last date");
