@@ -537,6 +537,7 @@ namespace NorsaTra
                 // Resetting DataSource changes the combo text. The typed name is kept and restored
                 // so that re-entering the box does not lose the choice.
                 string cbbox1Name = cbBox1.Text;
+                cbBox1.DataSource = null;
                 cbBox1.Items.Clear();
                 DO.DO_Date11 = dtPicker1.Value;
                 System.Data.DataTable GTO = DataProvider_1Reporting.Get_ItemName_From_wipp_info_With_Date(DO);
@@ -625,11 +626,12 @@ namespace NorsaTra
                     // not count toward Fnd.
                     try
                     {
-                        // The duplicate key is the five ID cells, each trimmed and joined in this
-                        // order. It must be built exactly as in the tracker add at the end of
-                        // LOAD_DiscpatchPackList_for_Sale. Otherwise coils already in the packing
-                        // list reappear in the pending grid on reload.
-                        if (!LBox_ID_Tracker.Items.Contains(Dr["wipri_id"].ToString().Trim() + Dr["wipri_wipr_id"].ToString().Trim() + Dr["wipri_puric_id"].ToString().Trim() + Dr["wipri_puric_pur_id"].ToString().Trim() + Dr["wipri_puric_puri_id"].ToString().Trim()))
+                        // The duplicate key is the five ID cells, each trimmed and joined with "|"
+                        // in this order. It must be built exactly as in the tracker add at the end
+                        // of LOAD_DiscpatchPackList_for_Sale and the remove in dgView1_KeyDown.
+                        // Otherwise coils already in the packing list reappear in the pending grid
+                        // on reload.
+                        if (!LBox_ID_Tracker.Items.Contains(Dr["wipri_id"].ToString().Trim() + "|" + Dr["wipri_wipr_id"].ToString().Trim() + "|" + Dr["wipri_puric_id"].ToString().Trim() + "|" + Dr["wipri_puric_pur_id"].ToString().Trim() + "|" + Dr["wipri_puric_puri_id"].ToString().Trim()))
                         {
                             dgV_Second1.Rows.Add(
                                 I++
@@ -698,12 +700,16 @@ namespace NorsaTra
         }
 
         /// <summary>
-        /// This needs a current row in the pending grid whose cells all hold values. It copies that
-        /// row into the packing list, adds it to the totals, records its key and removes it from
-        /// the pending grid.
+        /// This needs a current row in the pending grid whose cells all hold values; with none it
+        /// does nothing. It copies that row into the packing list, adds it to the totals, records
+        /// its key and removes it from the pending grid.
         /// </summary>
         private void LOAD_DiscpatchPackList_for_Sale()
         {
+            if (dgV_Second1.CurrentRow == null)
+            {
+                return;
+            }
             // The two grids share columns only up to Weight. This grid adds Gross-Wt at index 17
             // and Dimantion-LBH at 20, so source cells 17 to 24 land at 18, 19 and 21 to 26 here.
             // For example, source Pcs at 17 becomes 18 and source stock type at 24 becomes 26.
@@ -747,7 +753,7 @@ namespace NorsaTra
             label9.Text = (Convert.ToDouble(label9.Text) + Convert.ToDouble(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[15].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
             label11.Text = (Convert.ToDouble(label11.Text) + Convert.ToDouble(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[17].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_0Digit);
             // FOR LIST BOX-ID TRACKER -Avoid Duplication
-            LBox_ID_Tracker.Items.Add(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[1].Value.ToString().Trim() + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[2].Value.ToString().Trim() + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[3].Value.ToString().Trim() + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[4].Value.ToString().Trim() + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[5].Value.ToString().Trim());
+            LBox_ID_Tracker.Items.Add(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[1].Value.ToString().Trim() + "|" + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[2].Value.ToString().Trim() + "|" + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[3].Value.ToString().Trim() + "|" + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[4].Value.ToString().Trim() + "|" + dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[5].Value.ToString().Trim());
             // The row is removed only after all its cells and its tracker key are read, because
             // CurrentRow moves to another row once this one is removed.
             dgV_Second1.Rows.RemoveAt(dgV_Second1.CurrentRow.Index);
@@ -766,12 +772,15 @@ namespace NorsaTra
                     try
                     {
                         // These read dgView1 indices (weight 16, meter 15, pcs 18) and must run
-                        // before the row is removed below.
+                        // before the row is removed below. The row's coil leaves the tracker, so a
+                        // reload shows it as pending again.
                         label8.Text = (Convert.ToDouble(label8.Text) - Convert.ToDouble(dgView1.Rows[dgView1.CurrentRow.Index].Cells[16].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_4Digit);
-                        label9.Text = (Convert.ToDouble(label9.Text) - Convert.ToDouble(dgView1.Rows[dgView1.CurrentRow.Index].Cells[15].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_4Digit);
-                        label11.Text = (Convert.ToDouble(label11.Text) - Convert.ToDouble(dgView1.Rows[dgView1.CurrentRow.Index].Cells[18].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_4Digit);
+                        label9.Text = (Convert.ToDouble(label9.Text) - Convert.ToDouble(dgView1.Rows[dgView1.CurrentRow.Index].Cells[15].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                        label11.Text = (Convert.ToDouble(label11.Text) - Convert.ToDouble(dgView1.Rows[dgView1.CurrentRow.Index].Cells[18].Value.ToString())).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_0Digit);
+                        LBox_ID_Tracker.Items.Remove(dgView1.CurrentRow.Cells[1].Value.ToString().Trim() + "|" + dgView1.CurrentRow.Cells[2].Value.ToString().Trim() + "|" + dgView1.CurrentRow.Cells[3].Value.ToString().Trim() + "|" + dgView1.CurrentRow.Cells[4].Value.ToString().Trim() + "|" + dgView1.CurrentRow.Cells[5].Value.ToString().Trim());
                         int i = dgView1.CurrentCell.RowIndex;
                         dgView1.Rows.RemoveAt(i);
+                        UPDATE_CALCULATION();
                         dgView1.Refresh();
                     }
                     catch
@@ -1014,6 +1023,7 @@ namespace NorsaTra
                             // Answering Yes rebuilds both grids and the tracker, and fetches the
                             // next list number, so a new list can start on the same form.
                             Load_Setting_dgV_Second();
+                            UPDATE_CALCULATION();
                             ntBox1.Focus();
                         }
                         else

@@ -87,6 +87,7 @@ namespace NorsaTra
                     { }
                 }
             }
+            SaleItems_SRNo = SR;
             #region "AutoFix Row Height"
             dgView1.AutoResizeRows();
             #endregion
@@ -747,6 +748,7 @@ namespace NorsaTra
                             if ((dr.Cells[22].Value + string.Empty).Length > 0 && Convert.ToDouble(dr.Cells[14].Value.ToString()) == 0)
                             {
                                 cs.StringQueries1.Add("DELETE FROM pur_coils WHERE  puric_id = '" + dr.Cells[22].Value.ToString().Replace("'", "''") + "' AND puric_pur_id = '" + dr.Cells[25].Value.ToString().Replace("'", "''") + "' AND puric_puri_id = '" + dr.Cells[26].Value.ToString().Replace("'", "''") + "' AND puric_type = 2 ");
+                                sl++;
                             }
                             if (!dr.IsNewRow && dr.Cells[2].Value.ToString().Length > 0 && Convert.ToDouble(dr.Cells[14].Value.ToString()) > 0 //iCode & Qty..
                                 && (dr.Cells[16].Value + string.Empty).Length > 0 && (dr.Cells[17].Value + string.Empty).Length > 0 && (dr.Cells[18].Value + string.Empty).Length > 0)
@@ -963,6 +965,7 @@ namespace NorsaTra
                     }
                     else
                     {
+                        this.Cursor = Cursors.Default;
                         MessageBox.Show("SORRY, Records not found, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         dgView1.Focus();
                     }

@@ -233,9 +233,9 @@ namespace NorsaTra
                 }
                 else
                 {
-                    // With exactly one eligible row, that row takes the whole amount. Here the
-                    // rate cell gets the amount as well, not amount / totalBase. With no eligible
-                    // rows, nothing is written.
+                    // With exactly one eligible row, that row takes the whole amount, and the
+                    // rate cell gets amount / totalBase as with more rows. With no eligible rows,
+                    // nothing is written.
                     if (rowCount != 0)
                     {
                         foreach (DataGridViewRow row in this.dgView1.Rows)
@@ -258,7 +258,8 @@ namespace NorsaTra
                             }
                             if (itemId > 0 && rowAmount > 0.0)
                             {
-                                row.Cells[AMT_CELLS].Value = (object)(row.Cells[RAT_CELLS].Value = (object)amount.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit));
+                                row.Cells[RAT_CELLS].Value = (object)(amount / totalBase);
+                                row.Cells[AMT_CELLS].Value = (object)amount.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                             }
                         }
                     }

@@ -585,6 +585,7 @@ namespace NorsaTra
                 // rebinding the data source below resets the combo text.
                 string cmbPname = cbBox1.Text;
 
+                cbBox1.DataSource = null;
                 cbBox1.Items.Clear();
 
                 // The date on the picker decides which suppliers the lookup returns.

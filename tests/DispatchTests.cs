@@ -84,11 +84,15 @@ namespace NorsaTra.Tests
         {
             Dispatch_AddMod form = LoadItem("CR SLIT COIL 50 MM");
             Move(form, "4");
+            Call(form, "button2_Click", null, EventArgs.Empty);
             DGView list = Field<DGView>(form, "dgView1");
+            Assert.Equal(1, list.Rows.Count);
             list.CurrentCell = list.Rows[0].Cells[6];
             Answering(() => Call(form, "dgView1_KeyDown", list, new KeyEventArgs(Keys.Delete)), DialogResult.Yes);
             Assert.Equal(0, list.Rows.Count);
             Assert.Equal(0, Convert.ToDouble(Field<Label>(form, "label8").Text));
+            Answering(() => Call(form, "button1_Click", null, EventArgs.Empty));
+            Assert.Equal("4", Field<DGV_Second>(form, "dgV_Second1").Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
             var texts = Answering(() => Call(form, "button3_Click", null, EventArgs.Empty), DialogResult.OK);
             Assert.Contains("Entry not found", texts.Single());
             Assert.Equal("0", Scalar("SELECT count(*) FROM dpl_info"));

@@ -72,9 +72,17 @@ namespace NorsaTra.Tests
             Type(form, 1, 3, "B999");
             NewCoil(form, "HR COIL 2.00 MM", "5", "7");
             var texts = Answering(() => Call(form, "button1_Click", null, null), DialogResult.Yes, DialogResult.OK);
-            Assert.Contains("Your 2 records", texts[1]);
+            Assert.Contains("Your 3 records", texts[1]);
             Assert.Equal("2,3", Scalar("SELECT string_agg(CASE WHEN puric_id > 1000 THEN 3 ELSE puric_id END::text, ',' ORDER BY puric_id) FROM pur_coils"));
             Assert.Equal("B999", Scalar("SELECT puric_batch FROM pur_coils WHERE puric_id = 2"));
+            Close(form);
+
+            form = Open<OpStock_RAW_Entry>("Opening Stock Entry");
+            Type(form, 0, 14, "0");
+            Type(form, 1, 14, "0");
+            texts = Answering(() => Call(form, "button1_Click", null, null), DialogResult.Yes, DialogResult.OK);
+            Assert.Contains("Your 2 records", texts[1]);
+            Assert.Equal("0", Scalar("SELECT count(*) FROM pur_coils"));
             Close(form);
         }
 

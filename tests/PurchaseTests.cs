@@ -73,6 +73,17 @@ namespace NorsaTra.Tests
         }
 
         [Fact]
+        public void TCS_on_a_single_line_is_saved_per_unit_of_its_value()
+        {
+            PUR_AddMod form = Receipt("SHREE STEELS", "1000");
+            Field<NTBox>(form, "ntBox10").Text = "238.95";
+            Field<NTBox>(form, "ntBox4").Text = "24134.00";
+            Assert.Contains("add more new records", Save(form, DialogResult.Yes));
+            Assert.Equal("0.0100|238.95", Scalar("SELECT round(puri_tcsc_punit, 4) || '|' || puri_tcsc_value FROM pur_item"));
+            Close(form);
+        }
+
+        [Fact]
         public void Party_of_another_state_pays_IGST()
         {
             PUR_AddMod form = Receipt("MUMBAI METALS", "1000");
