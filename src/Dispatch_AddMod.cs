@@ -1020,8 +1020,9 @@ namespace NorsaTra
                         System.Windows.Forms.DialogResult Ans = System.Windows.Forms.MessageBox.Show("Your " + RecodeN + " records have been successfully SAVED...! \nDo you want to add more new records ? \n\nआपके " + RecodeN + " रिकॉर्ड सफलतापूर्वक सहेज लिए गए हैं...! \nक्या आप और नए रिकॉर्ड जोड़ना चाहते हैं ?", TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                         if (Ans == System.Windows.Forms.DialogResult.Yes)
                         {
-                            // Answering Yes rebuilds both grids and the tracker, and fetches the
-                            // next list number, so a new list can start on the same form.
+                            // Answering Yes rebuilds both grids and the tracker, fetches the next
+                            // list number and zeroes the totals, so a new list can start on the
+                            // same form.
                             Load_Setting_dgV_Second();
                             UPDATE_CALCULATION();
                             ntBox1.Focus();
