@@ -7,7 +7,7 @@ using static NorsaTra.Tests.Helpers;
 
 namespace NorsaTra.Tests
 {
-    /// <summary>J5 dispatch packing list.</summary>
+    /// <summary>The dispatch packing list.</summary>
     [Collection("database")]
     public class DispatchTests
     {

@@ -6,7 +6,7 @@ using static NorsaTra.Tests.Helpers;
 
 namespace NorsaTra.Tests
 {
-    /// <summary>J1 opening stock entry, J2 register, J3 modify.</summary>
+    /// <summary>Opening stock entry, its register and the modify form.</summary>
     [Collection("database")]
     public class OpeningStockTests
     {

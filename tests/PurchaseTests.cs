@@ -7,7 +7,7 @@ using static NorsaTra.Tests.Helpers;
 
 namespace NorsaTra.Tests
 {
-    /// <summary>J4 purchase receipt (GRN / MRN) against purchase orders.</summary>
+    /// <summary>The purchase receipt (GRN / MRN) against purchase orders.</summary>
     [Collection("database")]
     public class PurchaseTests
     {
