@@ -564,7 +564,7 @@ namespace NorsaTra
         {
             // The looked-up code is shown in the hidden label2, which LOAD_Dispatch_Details uses
             // as its filter.
-            label2.Text = DataProvider_1Reporting.GET_ICode_FROM_IName(cbBox1.Text.ToString());
+            label2.Text = DataProvider_1Reporting.GET_ICode_FROM_IName(cbBox1.Text);
         }
 
         private void cbBox1_KeyDown(object sender, KeyEventArgs e)

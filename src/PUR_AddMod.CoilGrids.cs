@@ -546,13 +546,13 @@ namespace NorsaTra
         private void ntBox1_Leave(object sender, EventArgs e)
         {
             // An empty box is skipped, so leaving the field blank raises no message.
-            if (!string.IsNullOrEmpty(ntBox1.Text.ToString()))
+            if (!string.IsNullOrEmpty(ntBox1.Text))
             {
                 if (label1.Text == TELNOLOR_MDIParent.Coils_Entry_ADD)
                 {
                     // The lookup is limited to the current financial year. A match means the typed
                     // number is already taken; the same number in another year passes this check.
-                    if (ntBox1.Text == DataProvider_1Reporting.Get_Pur_Number_From_Pur_Number_inFY(ntBox1.Text.ToString(), 1))
+                    if (ntBox1.Text == DataProvider_1Reporting.Get_Pur_Number_From_Pur_Number_inFY(ntBox1.Text, 1))
                     {
                         MessageBox.Show("SORRY, This Entry Number already Exist, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // The next number is suggested by adding one, so 41 becomes 42. The text

@@ -48,35 +48,34 @@ namespace NorsaTra
             {
                 // This chained assignment empties target cells 6 and 7 together. These are the
                 // same two cells the accepting branch fills from source cells 1 and 2.
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[7].Value = (object)(this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[6].Value = (object)"");
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[7].Value = this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[6].Value = "";
                 // Every cell the accepting branch fills, apart from 6 and 7, is reset to this
                 // text, so no value from an earlier choice is left on the line.
                 string zeroAmount = "0.00";
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[42].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[38].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[36].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[34].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[32].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[30].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[29].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[18].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[17].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[16].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[8].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[24].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[23].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[22].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[21].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[20].Value = (object)zeroAmount;
-                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[19].Value = (object)zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[42].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[38].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[36].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[34].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[32].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[30].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[29].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[18].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[17].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[16].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[8].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[24].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[23].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[22].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[21].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[20].Value = zeroAmount;
+                this.dgView1.Rows[this.dgView1.CurrentRow.Index].Cells[19].Value = zeroAmount;
             }
             // This runs on both branches. It hides the selection panel, brings back the entry
             // panels, and returns focus to the invoice grid.
             this.panel3.Visible = false;
-            bool visible;
-            this.panel2.Visible = visible = true;
-            this.panel1.Enabled = visible;
-            this.dgView1.Enabled = visible;
+            this.panel2.Visible = true;
+            this.panel1.Enabled = true;
+            this.dgView1.Enabled = true;
             this.dgView1.Focus();
         }
 
@@ -92,9 +91,7 @@ namespace NorsaTra
           int AMT_CELLS,
           int onAMTcell)
         {
-            double amount = 0.0;
             int counter = 0;
-            double baseAmount = 0.0;
             double perUnitRate = 0.0;
             double firstAmount = 0.0;
             int itemId = 0;
@@ -132,20 +129,19 @@ namespace NorsaTra
             }
             if (VAL_AMOUNT > 0.0)
             {
-                amount = VAL_AMOUNT;
                 counter = itemId = 0;
-                rowAmount = baseAmount = firstAmount = perUnitRate = 0.0;
+                rowAmount = firstAmount = perUnitRate = 0.0;
                 // With two or more rows, each row except the last gets its rounded proportional
                 // share. The last eligible row gets whatever is left, so the shares add up to
                 // exactly VAL_AMOUNT with no rounding drift.
                 if (rowCount > 1)
                 {
                     // With two rows, the first row's rounded share is read back as firstAmount and
-                    // the second row gets amount - firstAmount. For example, 100 over bases 200
+                    // the second row gets VAL_AMOUNT - firstAmount. For example, 100 over bases 200
                     // and 100 gives 66.67 and 33.33.
                     if (rowCount == 2)
                     {
-                        perUnitRate = amount / totalBase;
+                        perUnitRate = VAL_AMOUNT / totalBase;
                         foreach (DataGridViewRow row in this.dgView1.Rows)
                         {
                             try
@@ -168,16 +164,15 @@ namespace NorsaTra
                             {
                                 if (counter == 0)
                                 {
-                                    baseAmount = rowAmount;
-                                    row.Cells[RAT_CELLS].Value = (object)perUnitRate;
-                                    row.Cells[AMT_CELLS].Value = (object)Math.Round(baseAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[RAT_CELLS].Value = perUnitRate;
+                                    row.Cells[AMT_CELLS].Value = Math.Round(rowAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                     firstAmount = Convert.ToDouble(row.Cells[AMT_CELLS].Value.ToString());
                                     ++counter;
                                 }
                                 else
                                 {
-                                    row.Cells[RAT_CELLS].Value = (object)perUnitRate;
-                                    row.Cells[AMT_CELLS].Value = (object)(amount - firstAmount).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[RAT_CELLS].Value = perUnitRate;
+                                    row.Cells[AMT_CELLS].Value = (VAL_AMOUNT - firstAmount).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                 }
                             }
                         }
@@ -190,7 +185,7 @@ namespace NorsaTra
                         // 66.66 = 33.34.
                         counter = rowCount;
                         double allocatedSum = 0.0;
-                        perUnitRate = amount / totalBase;
+                        perUnitRate = VAL_AMOUNT / totalBase;
                         foreach (DataGridViewRow row in this.dgView1.Rows)
                         {
                             try
@@ -213,14 +208,13 @@ namespace NorsaTra
                             {
                                 if (counter == 1)
                                 {
-                                    row.Cells[RAT_CELLS].Value = (object)perUnitRate;
-                                    row.Cells[AMT_CELLS].Value = (object)(amount - allocatedSum).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[RAT_CELLS].Value = perUnitRate;
+                                    row.Cells[AMT_CELLS].Value = (VAL_AMOUNT - allocatedSum).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                 }
                                 else
                                 {
-                                    baseAmount = rowAmount;
-                                    row.Cells[RAT_CELLS].Value = (object)perUnitRate;
-                                    row.Cells[AMT_CELLS].Value = (object)Math.Round(baseAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[RAT_CELLS].Value = perUnitRate;
+                                    row.Cells[AMT_CELLS].Value = Math.Round(rowAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                     // The running total is read back from the formatted cell, so
                                     // the remainder is taken from the shown two-place values and
                                     // not from the unrounded products.
@@ -234,7 +228,7 @@ namespace NorsaTra
                 else
                 {
                     // With exactly one eligible row, that row takes the whole amount, and the
-                    // rate cell gets amount / totalBase as with more rows. With no eligible rows,
+                    // rate cell gets VAL_AMOUNT / totalBase as with more rows. With no eligible rows,
                     // nothing is written.
                     if (rowCount != 0)
                     {
@@ -258,8 +252,8 @@ namespace NorsaTra
                             }
                             if (itemId > 0 && rowAmount > 0.0)
                             {
-                                row.Cells[RAT_CELLS].Value = (object)(amount / totalBase);
-                                row.Cells[AMT_CELLS].Value = (object)amount.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                row.Cells[RAT_CELLS].Value = VAL_AMOUNT / totalBase;
+                                row.Cells[AMT_CELLS].Value = VAL_AMOUNT.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                             }
                         }
                     }
@@ -287,7 +281,7 @@ namespace NorsaTra
                     }
                     if (itemId > 0 && rowAmount > 0.0)
                     {
-                        row.Cells[AMT_CELLS].Value = (object)(row.Cells[RAT_CELLS].Value = (object)"0");
+                        row.Cells[AMT_CELLS].Value = row.Cells[RAT_CELLS].Value = "0";
                     }
                 }
             }
@@ -303,9 +297,7 @@ namespace NorsaTra
           int CELLS,
           int onAMTcell)
         {
-            double amount = 0.0;
             int counter = 0;
-            double baseAmount = 0.0;
             double perUnitRate = 0.0;
             double firstAmount = 0.0;
             int itemId = 0;
@@ -338,14 +330,13 @@ namespace NorsaTra
             }
             if (VAL_AMOUNT > 0.0)
             {
-                amount = VAL_AMOUNT;
                 counter = itemId = 0;
-                rowAmount = baseAmount = firstAmount = perUnitRate = 0.0;
+                rowAmount = firstAmount = perUnitRate = 0.0;
                 if (rowCount > 1)
                 {
                     if (rowCount == 2)
                     {
-                        perUnitRate = amount / totalBase;
+                        perUnitRate = VAL_AMOUNT / totalBase;
                         foreach (DataGridViewRow row in this.dgView1.Rows)
                         {
                             try
@@ -368,13 +359,12 @@ namespace NorsaTra
                             {
                                 if (counter == 0)
                                 {
-                                    baseAmount = rowAmount;
-                                    row.Cells[CELLS].Value = (object)Math.Round(baseAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[CELLS].Value = Math.Round(rowAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                     firstAmount = Convert.ToDouble(row.Cells[CELLS].Value.ToString());
                                     ++counter;
                                 }
                                 else
-                                    row.Cells[CELLS].Value = (object)(amount - firstAmount).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[CELLS].Value = (VAL_AMOUNT - firstAmount).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                             }
                         }
                     }
@@ -382,7 +372,7 @@ namespace NorsaTra
                     {
                         counter = rowCount;
                         double allocatedSum = 0.0;
-                        perUnitRate = amount / totalBase;
+                        perUnitRate = VAL_AMOUNT / totalBase;
                         foreach (DataGridViewRow row in this.dgView1.Rows)
                         {
                             try
@@ -404,11 +394,10 @@ namespace NorsaTra
                             if (itemId > 0 && rowAmount > 0.0)
                             {
                                 if (counter == 1)
-                                    row.Cells[CELLS].Value = (object)(amount - allocatedSum).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[CELLS].Value = (VAL_AMOUNT - allocatedSum).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                 else
                                 {
-                                    baseAmount = rowAmount;
-                                    row.Cells[CELLS].Value = (object)Math.Round(baseAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                    row.Cells[CELLS].Value = Math.Round(rowAmount * perUnitRate, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                                     allocatedSum += Convert.ToDouble(row.Cells[CELLS].Value);
                                     --counter;
                                 }
@@ -439,7 +428,7 @@ namespace NorsaTra
                                 rowAmount = 0.0;
                             }
                             if (itemId > 0 && rowAmount > 0.0)
-                                row.Cells[CELLS].Value = (object)amount.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                row.Cells[CELLS].Value = VAL_AMOUNT.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                         }
                     }
                 }
@@ -465,15 +454,15 @@ namespace NorsaTra
                         rowAmount = 0.0;
                     }
                     if (itemId > 0 && rowAmount > 0.0)
-                        row.Cells[CELLS].Value = (object)"0";
+                        row.Cells[CELLS].Value = "0";
                 }
             }
             double sumTaxable = 0.0;
             double sumInterStateTax = 0.0;
             double sumCentralTax = 0.0;
             double sumStateTax = 0.0;
-            double sumExtra1 = 0.0;
-            double sumExtra2 = 0.0;
+            double sumCess1 = 0.0;
+            double sumCess2 = 0.0;
             double sumTotal = 0.0;
             foreach (DataGridViewRow row in this.dgView1.Rows)
             {
@@ -488,7 +477,7 @@ namespace NorsaTra
                         // Taxable value = cell 39 + cell 40 - cell 41. For example, 1000 + 50 - 20
                         // = 1030.00. Every tax below is worked out on this value, so it has to be
                         // set first.
-                        row.Cells[42].Value = (object)(Convert.ToDouble(row.Cells[39].Value) + Convert.ToDouble(row.Cells[40].Value) - Convert.ToDouble(row.Cells[41].Value)).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                        row.Cells[42].Value = (Convert.ToDouble(row.Cells[39].Value) + Convert.ToDouble(row.Cells[40].Value) - Convert.ToDouble(row.Cells[41].Value)).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                         try
                         {
                             // When the party's state code matches the company's, the central and
@@ -498,36 +487,35 @@ namespace NorsaTra
                             // rate. For example, 1030 at 18 gives 185.40.
                             if (this.PartyState_Code == TELNOLOR_MDIParent.Coils_Company_StateCode)
                             {
-                                row.Cells[45].Value = (object)"0";
-                                row.Cells[47].Value = (object)(row.Cells[49].Value = (object)Math.Round(Convert.ToDouble(row.Cells[42].Value) * Convert.ToDouble(row.Cells[46].Value) / 100.0, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit));
+                                row.Cells[45].Value = "0";
+                                row.Cells[47].Value = row.Cells[49].Value = Math.Round(Convert.ToDouble(row.Cells[42].Value) * Convert.ToDouble(row.Cells[46].Value) / 100.0, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                             }
                             else
                             {
-                                row.Cells[47].Value = (object)(row.Cells[49].Value = (object)"0");
-                                row.Cells[45].Value = (object)Math.Round(Convert.ToDouble(row.Cells[42].Value) * Convert.ToDouble(row.Cells[44].Value) / 100.0, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                                row.Cells[47].Value = row.Cells[49].Value = "0";
+                                row.Cells[45].Value = Math.Round(Convert.ToDouble(row.Cells[42].Value) * Convert.ToDouble(row.Cells[44].Value) / 100.0, TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                             }
                         }
                         catch
                         {
                             // If any tax input fails to parse, all three tax cells are set to "0".
                             // The line still gets a total, made of the taxable value alone.
-                            string zeroText;
-                            row.Cells[49].Value = (object)(row.Cells[47].Value = (object)(zeroText = "0"));
-                            row.Cells[45].Value = (object)zeroText;
+                            row.Cells[49].Value = row.Cells[47].Value = "0";
+                            row.Cells[45].Value = "0";
                         }
-                        // These four cells are always cleared here, so the two extra columns
+                        // These four cells are always cleared here, so the two CESS columns
                         // always add zero to the line total and to their summary sums.
-                        row.Cells[53].Value = (object)(row.Cells[51].Value = (object)(row.Cells[50].Value = (object)(row.Cells[52].Value = (object)"0")));
-                        // The line total adds the taxable value, all three taxes and the two extra
+                        row.Cells[53].Value = row.Cells[51].Value = row.Cells[50].Value = row.Cells[52].Value = "0";
+                        // The line total adds the taxable value, all three taxes and the two CESS
                         // columns. It is read back from the formatted cells, so it is the sum of
                         // the rounded figures shown on screen.
-                        row.Cells[59].Value = (object)(Convert.ToDouble(row.Cells[42].Value) + Convert.ToDouble(row.Cells[45].Value) + Convert.ToDouble(row.Cells[47].Value) + Convert.ToDouble(row.Cells[49].Value) + Convert.ToDouble(row.Cells[51].Value) + Convert.ToDouble(row.Cells[53].Value)).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+                        row.Cells[59].Value = (Convert.ToDouble(row.Cells[42].Value) + Convert.ToDouble(row.Cells[45].Value) + Convert.ToDouble(row.Cells[47].Value) + Convert.ToDouble(row.Cells[49].Value) + Convert.ToDouble(row.Cells[51].Value) + Convert.ToDouble(row.Cells[53].Value)).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
                         sumTaxable += Convert.ToDouble(row.Cells[42].Value);
                         sumInterStateTax += Convert.ToDouble(row.Cells[45].Value);
                         sumCentralTax += Convert.ToDouble(row.Cells[47].Value);
                         sumStateTax += Convert.ToDouble(row.Cells[49].Value);
-                        sumExtra1 += Convert.ToDouble(row.Cells[51].Value);
-                        sumExtra2 += Convert.ToDouble(row.Cells[53].Value);
+                        sumCess1 += Convert.ToDouble(row.Cells[51].Value);
+                        sumCess2 += Convert.ToDouble(row.Cells[53].Value);
                         sumTotal += Convert.ToDouble(row.Cells[59].Value);
                     }
                 }
@@ -539,8 +527,8 @@ namespace NorsaTra
             this.label31.Text = sumInterStateTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
             this.label27.Text = sumCentralTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
             this.label29.Text = sumStateTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            this.label33.Text = sumExtra1.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            this.label35.Text = sumExtra2.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            this.label33.Text = sumCess1.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            this.label35.Text = sumCess2.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
             // The grand total adds the two text-box amounts to the summed line totals. This line
             // is outside any try, so text in either box that is not a number throws
             // FormatException.

@@ -23,67 +23,67 @@ namespace NorsaTra
             SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox7.Text), 40, 39);
             SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox8.Text), 41, 39);
 
-            double bs_Kacha = 0;//30
-            double bs_Pakka = 0;//42
-            double bs_SCB = 0;//45
-            double bs_LP = 0;//47
-            double bs_ECB = 0;//49
-            double bs_RFD = 0;//51
-            double bs_ECF = 0;//53
-            double bs_GSTTaxableValue = 0;//59
+            double sumQuantity = 0;//30
+            double sumTaxable = 0;//42
+            double sumInterStateTax = 0;//45
+            double sumCentralTax = 0;//47
+            double sumStateTax = 0;//49
+            double sumCess1 = 0;//51
+            double sumCess2 = 0;//53
+            double sumTotal = 0;//59
 
-            double d1 = 0;
-            double d2 = 0;
+            double quantity = 0;
+            double total = 0;
             foreach (DataGridViewRow dr in dgView1.Rows)
             {
-                d1 = d2 = 0;
+                quantity = total = 0;
                 try
                 {
                     if (dr.IsNewRow == false)
                     {
-                        try { d1 = Convert.ToDouble(dr.Cells[30].Value.ToString()); }
+                        try { quantity = Convert.ToDouble(dr.Cells[30].Value.ToString()); }
                         catch { }
-                        try { d2 = Convert.ToDouble(dr.Cells[59].Value.ToString()); }
+                        try { total = Convert.ToDouble(dr.Cells[59].Value.ToString()); }
                         catch { }
 
                         // A row counts only when cell 5 is positive and both cell 30 and cell 59
                         // are above zero; a row whose cell 5 is empty or not a number throws, and
                         // the outer catch skips the whole row.
-                        if (Convert.ToInt32(dr.Cells[5].Value.ToString()) > 0 && d1 > 0 & d2 > 0)
+                        if (Convert.ToInt32(dr.Cells[5].Value.ToString()) > 0 && quantity > 0 & total > 0)
                         {
-                            bs_Kacha += Convert.ToDouble(dr.Cells[30].Value.ToString());
-                            try { bs_Pakka += Convert.ToDouble(dr.Cells[42].Value.ToString()); } catch { }
-                            try { bs_SCB += Convert.ToDouble(dr.Cells[45].Value.ToString()); } catch { }
-                            try { bs_LP += Convert.ToDouble(dr.Cells[47].Value.ToString()); } catch { }
-                            try { bs_ECB += Convert.ToDouble(dr.Cells[49].Value.ToString()); } catch { }
-                            try { bs_RFD += Convert.ToDouble(dr.Cells[51].Value.ToString()); } catch { }
-                            try { bs_ECF += Convert.ToDouble(dr.Cells[53].Value.ToString()); } catch { }
-                            bs_GSTTaxableValue += Convert.ToDouble(dr.Cells[59].Value.ToString());
+                            sumQuantity += Convert.ToDouble(dr.Cells[30].Value.ToString());
+                            try { sumTaxable += Convert.ToDouble(dr.Cells[42].Value.ToString()); } catch { }
+                            try { sumInterStateTax += Convert.ToDouble(dr.Cells[45].Value.ToString()); } catch { }
+                            try { sumCentralTax += Convert.ToDouble(dr.Cells[47].Value.ToString()); } catch { }
+                            try { sumStateTax += Convert.ToDouble(dr.Cells[49].Value.ToString()); } catch { }
+                            try { sumCess1 += Convert.ToDouble(dr.Cells[51].Value.ToString()); } catch { }
+                            try { sumCess2 += Convert.ToDouble(dr.Cells[53].Value.ToString()); } catch { }
+                            sumTotal += Convert.ToDouble(dr.Cells[59].Value.ToString());
                         }
                     }
                 }
                 catch
                 { }
             }
-            // The sum leaves out bs_Kacha and bs_GSTTaxableValue; those two serve only as the
+            // The sum leaves out sumQuantity and sumTotal; those two serve only as the
             // "items present" checks further down.
-            double TotalBasticValueWithoutTax = bs_Pakka + bs_LP + bs_ECB + bs_SCB + bs_RFD + bs_ECF;
-            label25.Text = bs_Pakka.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label31.Text = bs_SCB.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label27.Text = bs_LP.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label29.Text = bs_ECB.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label33.Text = bs_RFD.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label35.Text = bs_ECF.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            TotalBasticValueWithoutTax += Convert.ToDouble(ntBox10.Text) + Convert.ToDouble(ntBox12.Text);
+            double grandTotal = sumTaxable + sumCentralTax + sumStateTax + sumInterStateTax + sumCess1 + sumCess2;
+            label25.Text = sumTaxable.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label31.Text = sumInterStateTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label27.Text = sumCentralTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label29.Text = sumStateTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label33.Text = sumCess1.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label35.Text = sumCess2.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            grandTotal += Convert.ToDouble(ntBox10.Text) + Convert.ToDouble(ntBox12.Text);
             // The round-off is the gap to the nearest whole value, halves going away from zero,
             // e.g. 1234.50 gives +0.50 and a total of 1235, while 1234.49 gives -0.49 and a total
             // of 1234.
-            double RoundedOffValue = Math.Round((Math.Round(TotalBasticValueWithoutTax, 0,
-            MidpointRounding.AwayFromZero) - TotalBasticValueWithoutTax),
+            double roundOff = Math.Round((Math.Round(grandTotal, 0,
+            MidpointRounding.AwayFromZero) - grandTotal),
             TELNOLOR_MDIParent.Coils_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero);
-            TotalBasticValueWithoutTax += RoundedOffValue;
-            label19.Text = RoundedOffValue.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
-            label17.Text = TotalBasticValueWithoutTax.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            grandTotal += roundOff;
+            label19.Text = roundOff.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
+            label17.Text = grandTotal.ToString(TELNOLOR_MDIParent.Coils_StringRoundof_2Digit);
 
             // Runs after the totals and labels are set, so these per-unit values do not change
             // what was just shown.
@@ -106,12 +106,12 @@ namespace NorsaTra
                     Cursor = Cursors.Default;
                     MessageBox.Show("SORRY, Grand total & Purchase bill amount not match, So please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error); ntBox4.Focus(); return;
                 }
-                if (bs_Kacha == 0)
+                if (sumQuantity == 0)
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show("SORRY, Items name, Quantity etc. not found, So please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error); dgView1.Focus(); return;
                 }
-                if (bs_GSTTaxableValue == 0)
+                if (sumTotal == 0)
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show("SORRY, Grand total not found, So please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error); dgView1.Focus(); return;
@@ -133,7 +133,7 @@ namespace NorsaTra
                 }
                 // A match with the entry number already stored under this lookup means the number
                 // is taken, and the save stops.
-                if (ntBox1.Text == DataProvider_1Reporting.Get_MRN_Number_From_MRN_Number_inFY(ntBox1.Text.ToString(), 1))
+                if (ntBox1.Text == DataProvider_1Reporting.Get_MRN_Number_From_MRN_Number_inFY(ntBox1.Text, 1))
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show("SORRY, This Entry Number already Exist, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error); ntBox1.Focus(); return;
@@ -143,17 +143,17 @@ namespace NorsaTra
                 // is found; a failed lookup or conversion is swallowed and the next lower number
                 // is tried.
                 int MRN_Number_To_SEARCH = Convert.ToInt32(ntBox1.Text);
-                int l1 = 0;
-                for (l1 = MRN_Number_To_SEARCH; ; )
+                int lastNumber = 0;
+                for (lastNumber = MRN_Number_To_SEARCH; ; )
                 {
-                    if (l1 < 1) break;
-                    try { dtPicker6.Value = Convert.ToDateTime(DataProvider_1Reporting.Get_Last_Date_in_MRN_Info(l1, 1)); break; }
+                    if (lastNumber < 1) break;
+                    try { dtPicker6.Value = Convert.ToDateTime(DataProvider_1Reporting.Get_Last_Date_in_MRN_Info(lastNumber, 1)); break; }
                     catch { }
-                    l1 -= 1;
+                    lastNumber -= 1;
                 }
-                // l1 is 0 only when no earlier entry was found, and then the bill's own date
+                // lastNumber is 0 only when no earlier entry was found, and then the bill's own date
                 // stands in, so the date check below passes.
-                if (l1 == 0)
+                if (lastNumber == 0)
                 {
                     dtPicker6.Value = dtPicker1.Value;
                 }
@@ -165,16 +165,16 @@ namespace NorsaTra
                 else
                 {
                     Cursor = Cursors.Default;
-                    MessageBox.Show("Please check the date, it is less than the last date." + "\n\nMRN No.  : " + l1.ToString() + "\n" + "MRN Dt.   : " + dtPicker6.Value.ToShortDateString());
+                    MessageBox.Show("Please check the date, it is less than the last date." + "\n\nMRN No.  : " + lastNumber.ToString() + "\n" + "MRN Dt.   : " + dtPicker6.Value.ToShortDateString());
                     dtPicker1.Focus(); return;
                 }
             }
-            catch (Exception bs1)
+            catch (Exception ex)
             {
                 // Any conversion failure in the checks, such as a non-numeric box or label, ends
                 // up here and nothing is saved.
                 Cursor = Cursors.Default;
-                MessageBox.Show("Catch error....\n\n" + bs1.Message, TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Catch error....\n\n" + ex.Message, TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
