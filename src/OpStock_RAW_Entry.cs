@@ -4,9 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Management;
 using System.Windows.Forms;
-using System.Data.SqlTypes;
 
 
 

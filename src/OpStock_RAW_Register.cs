@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using System.Data.SqlClient;
 using NorsaTra.BusinessLayer;
 using NorsaTra.DataLayer;
 using DataObject = NorsaTra.BusinessLayer.DataObject;

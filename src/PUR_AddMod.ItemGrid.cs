@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-using System.IO.Ports;
-using Microsoft.Reporting.WinForms;
-using System.Management;
-using global::NorsaTra.DataLayer;
+using NorsaTra.DataLayer;
 
 
 
@@ -51,10 +47,9 @@ namespace NorsaTra
 
             //-------------------------------------------------------------------------------------
             dgView1.EditMode = DataGridViewEditMode.EditOnEnter;
-            // aDGView points at the same grid object as dgView1, so setting ReadOnly through it
-            // locks dgView1 itself. The grid also starts disabled. Both stay that way until other
-            // code turns them back on.
-            SSTools.DGView aDGView = dgView1; aDGView.ReadOnly = dgView1.Enabled = false;
+            // The grid starts read-only and disabled. Both stay that way until other code turns
+            // them back on.
+            dgView1.ReadOnly = dgView1.Enabled = false;
             //----------------------------------------------
             dgView1.Rows.Clear();
             // Columns are removed so the Add calls below do not stack a second full set of columns

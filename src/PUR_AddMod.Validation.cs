@@ -1,10 +1,7 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using NorsaTra.DataLayer;
 using SSTools;
-using Microsoft.Reporting.WinForms;
-using System.Management;
 namespace NorsaTra
 {
     public partial class PUR_AddMod : Form
