@@ -32,38 +32,38 @@ namespace NorsaTra
             this.dgV_Second1.Columns.Clear();
             this.dgV_Second1.Rows.Clear();
             // Column positions come from the order of the Columns.Add calls further down, not from
-            // this declaration order. For example, _Col13_Code ends up at index 15, after _Col13.
-            DataGridViewTextBoxColumn _Col0 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn iDSrNo = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col1 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col3 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col4i = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col4 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col5 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col6 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col7 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col8 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col9 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col10 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col11 = new DataGridViewTextBoxColumn();
+            // this declaration order. For example, col_CoilCode ends up at index 15, after col_Qty.
+            DataGridViewTextBoxColumn col_SR = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_iSrNo = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_iCode = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Batch = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_HRC = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Heat = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Pallet = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Grade = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Finish = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_EDGE = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Quality = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Width = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Thickness = new DataGridViewTextBoxColumn();
 
-            DataGridViewTextBoxColumn _Col12p_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col12pi_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col12pic_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_PO_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_POi_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_POic_ID = new DataGridViewTextBoxColumn();
 
-            DataGridViewTextBoxColumn _Col12 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col13 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_SlitSize = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Qty = new DataGridViewTextBoxColumn();
             
             // 
-            // _Col0
+            // col_SR
             // 
-            _Col0.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            _Col0.HeaderText = "SR.";
-            _Col0.ReadOnly = true;
+            col_SR.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            col_SR.HeaderText = "SR.";
+            col_SR.ReadOnly = true;
             // The serial column is read-only and narrow, so users cannot overwrite the row
             // numbering.
-            _Col0.Width = 40;
-            _Col0.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            col_SR.Width = 40;
+            col_SR.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             // Only user code 1 sees the internal iSrNo, iCode and PO ID columns. Other users still
             // get these columns, only hidden, so every column keeps the same index whichever user
@@ -71,196 +71,196 @@ namespace NorsaTra
             if (TELNOLOR_MDIParent.Coils_User_Code == 1)
             {
                 // 
-                // iDSrNo
+                // col_iSrNo
                 // 
-                iDSrNo.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                iDSrNo.HeaderText = "iSrNo";
-                iDSrNo.Width = 100;
-                iDSrNo.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iSrNo.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iSrNo.HeaderText = "iSrNo";
+                col_iSrNo.Width = 100;
+                col_iSrNo.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // 
-                // _Col1
+                // col_iCode
                 // 
-                _Col1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col1.HeaderText = "iCode";
-                _Col1.Width = 100;
-                _Col1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iCode.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iCode.HeaderText = "iCode";
+                col_iCode.Width = 100;
+                col_iCode.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 // 
-                // _Col12p_ID
+                // col_PO_ID
                 // 
-                _Col12p_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col12p_ID.HeaderText = "PO_ID";
-                _Col12p_ID.Width = 100;
-                _Col12p_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_PO_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_PO_ID.HeaderText = "PO_ID";
+                col_PO_ID.Width = 100;
+                col_PO_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 // 
-                // _Col12pi_ID
+                // col_POi_ID
                 // 
-                _Col12pi_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col12pi_ID.HeaderText = "POi_ID";
-                _Col12pi_ID.Width = 100;
-                _Col12pi_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POi_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POi_ID.HeaderText = "POi_ID";
+                col_POi_ID.Width = 100;
+                col_POi_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 // 
-                // _Col12pic_ID
+                // col_POic_ID
                 // 
-                _Col12pic_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col12pic_ID.HeaderText = "POic_ID";
-                _Col12pic_ID.Width = 100;
-                _Col12pic_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POic_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POic_ID.HeaderText = "POic_ID";
+                col_POic_ID.Width = 100;
+                col_POic_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             }
             else
             {
                 // 
-                // iDSrNo
+                // col_iSrNo
                 // 
-                iDSrNo.Visible = false;
+                col_iSrNo.Visible = false;
                 // 
-                // _Col1
+                // col_iCode
                 // 
-                _Col1.Visible = false;
+                col_iCode.Visible = false;
                 // 
-                // _Col12p_ID
+                // col_PO_ID
                 // 
-                _Col12p_ID.Visible = false;
+                col_PO_ID.Visible = false;
                 // 
-                // _Col12pi_ID
+                // col_POi_ID
                 // 
-                _Col12pi_ID.Visible = false;
+                col_POi_ID.Visible = false;
                 // 
-                // _Col12pic_ID
+                // col_POic_ID
                 // 
-                _Col12pic_ID.Visible = false;
+                col_POic_ID.Visible = false;
             }            
             // 
-            // _Col3
+            // col_Batch
             // 
-            _Col3.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col3.HeaderText = "Batch No";
-            _Col3.Width = 95;
-            _Col3.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Batch.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Batch.HeaderText = "Batch No";
+            col_Batch.Width = 95;
+            col_Batch.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col4i
+            // col_HRC
             // 
-            _Col4i.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col4i.HeaderText = "HRC/Plate";
-            _Col4i.Width = 95;
-            _Col4i.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_HRC.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_HRC.HeaderText = "HRC/Plate";
+            col_HRC.Width = 95;
+            col_HRC.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col4
+            // col_Heat
             // 
-            _Col4.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col4.HeaderText = "Heat No";
-            _Col4.Width = 95;
-            _Col4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Heat.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Heat.HeaderText = "Heat No";
+            col_Heat.Width = 95;
+            col_Heat.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col5
+            // col_Pallet
             // 
-            _Col5.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col5.HeaderText = "Pallet";
-            _Col5.Width = 110;
-            _Col5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Pallet.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Pallet.HeaderText = "Pallet";
+            col_Pallet.Width = 110;
+            col_Pallet.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col6
+            // col_Grade
             // 
-            _Col6.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col6.HeaderText = "Grade";
-            _Col6.Width = 110;
-            _Col6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Grade.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Grade.HeaderText = "Grade";
+            col_Grade.Width = 110;
+            col_Grade.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col7
+            // col_Finish
             // 
-            _Col7.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col7.HeaderText = "Finish";
-            _Col7.Width = 95;
-            _Col7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Finish.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Finish.HeaderText = "Finish";
+            col_Finish.Width = 95;
+            col_Finish.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col8
+            // col_EDGE
             // 
-            _Col8.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col8.HeaderText = "EDGE";
-            _Col8.Width = 95;
-            _Col8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_EDGE.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_EDGE.HeaderText = "EDGE";
+            col_EDGE.Width = 95;
+            col_EDGE.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col9
+            // col_Quality
             // 
-            _Col9.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col9.HeaderText = "Quality";
+            col_Quality.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Quality.HeaderText = "Quality";
             // Quality entries are capped at 20 characters at the cell editor.
-            _Col9.MaxInputLength = 20;
-            _Col9.Width = 95;
-            _Col9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Quality.MaxInputLength = 20;
+            col_Quality.Width = 95;
+            col_Quality.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col10
+            // col_Width
             // 
-            _Col10.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col10.HeaderText = "Width";
-            _Col10.Width = 95;
-            _Col10.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Width.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Width.HeaderText = "Width";
+            col_Width.Width = 95;
+            col_Width.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             // 
-            // _Col11
+            // col_Thickness
             // 
-            _Col11.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col11.HeaderText = "Thickness";
-            _Col11.Width = 95;
-            _Col11.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Thickness.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Thickness.HeaderText = "Thickness";
+            col_Thickness.Width = 95;
+            col_Thickness.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             // 
-            // _Col12
+            // col_SlitSize
             // 
-            _Col12.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col12.HeaderText = "Slit Size";
-            _Col12.Width = 95;
-            _Col12.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_SlitSize.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_SlitSize.HeaderText = "Slit Size";
+            col_SlitSize.Width = 95;
+            col_SlitSize.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col13
+            // col_Qty
             // 
-            _Col13.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Qty.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             // The header text here and in dgV_Second3 both read "**Qty.", so the two grids label
             // quantity the same way.
-            _Col13.HeaderText = "**Qty.";
-            _Col13.Width = 95;
-            _Col13.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Qty.HeaderText = "**Qty.";
+            col_Qty.Width = 95;
+            col_Qty.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             // 
-            // _Col13_Code
+            // col_CoilCode
             // 
-            DataGridViewTextBoxColumn _Col13_Code = new DataGridViewTextBoxColumn();
-            _Col13_Code.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col13_Code.HeaderText = "Coil Code";
-            _Col13_Code.Width = 100;
-            _Col13_Code.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            DataGridViewTextBoxColumn col_CoilCode = new DataGridViewTextBoxColumn();
+            col_CoilCode.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_CoilCode.HeaderText = "Coil Code";
+            col_CoilCode.Width = 100;
+            col_CoilCode.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            DataGridViewTextBoxColumn _Col14 = new DataGridViewTextBoxColumn();
-            _Col14.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col14.HeaderText = "Remarks";
-            _Col14.Width = 150;
-            _Col14.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            DataGridViewTextBoxColumn col_Remarks = new DataGridViewTextBoxColumn();
+            col_Remarks.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Remarks.HeaderText = "Remarks";
+            col_Remarks.Width = 150;
+            col_Remarks.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             
             // This Add order fixes the index of every column. Inserting, removing or reordering a
             // line here shifts the indices of all later columns, hidden ones included. The three
             // PO ID columns sit at 16 to 18, and Remarks is last at 19.
-            this.dgV_Second1.Columns.Add(_Col0);
-            this.dgV_Second1.Columns.Add(iDSrNo);
-            this.dgV_Second1.Columns.Add(_Col1);
-            this.dgV_Second1.Columns.Add(_Col3);
-            this.dgV_Second1.Columns.Add(_Col4i);
-            this.dgV_Second1.Columns.Add(_Col4);
+            this.dgV_Second1.Columns.Add(col_SR);
+            this.dgV_Second1.Columns.Add(col_iSrNo);
+            this.dgV_Second1.Columns.Add(col_iCode);
+            this.dgV_Second1.Columns.Add(col_Batch);
+            this.dgV_Second1.Columns.Add(col_HRC);
+            this.dgV_Second1.Columns.Add(col_Heat);
 
-            this.dgV_Second1.Columns.Add(_Col5);
-            this.dgV_Second1.Columns.Add(_Col6);
-            this.dgV_Second1.Columns.Add(_Col7);
-            this.dgV_Second1.Columns.Add(_Col8);
-            this.dgV_Second1.Columns.Add(_Col9);
-            this.dgV_Second1.Columns.Add(_Col10);
-            this.dgV_Second1.Columns.Add(_Col11);
-            this.dgV_Second1.Columns.Add(_Col12);
-            this.dgV_Second1.Columns.Add(_Col13);
-            this.dgV_Second1.Columns.Add(_Col13_Code);
-            this.dgV_Second1.Columns.Add(_Col12p_ID);
-            this.dgV_Second1.Columns.Add(_Col12pi_ID);
-            this.dgV_Second1.Columns.Add(_Col12pic_ID);
-            this.dgV_Second1.Columns.Add(_Col14);
+            this.dgV_Second1.Columns.Add(col_Pallet);
+            this.dgV_Second1.Columns.Add(col_Grade);
+            this.dgV_Second1.Columns.Add(col_Finish);
+            this.dgV_Second1.Columns.Add(col_EDGE);
+            this.dgV_Second1.Columns.Add(col_Quality);
+            this.dgV_Second1.Columns.Add(col_Width);
+            this.dgV_Second1.Columns.Add(col_Thickness);
+            this.dgV_Second1.Columns.Add(col_SlitSize);
+            this.dgV_Second1.Columns.Add(col_Qty);
+            this.dgV_Second1.Columns.Add(col_CoilCode);
+            this.dgV_Second1.Columns.Add(col_PO_ID);
+            this.dgV_Second1.Columns.Add(col_POi_ID);
+            this.dgV_Second1.Columns.Add(col_POic_ID);
+            this.dgV_Second1.Columns.Add(col_Remarks);
 
             this.dgV_Second1.Refresh();
 
@@ -276,71 +276,72 @@ namespace NorsaTra
             this.dgV_Second2.DataSource = null;
             this.dgV_Second2.Columns.Clear();
             this.dgV_Second2.Rows.Clear();
-            // The twenty columns have no header text, so they are reached only by position. The
-            // Add order below gives _Col15 index 0 through _Col34 index 19.
-            DataGridViewTextBoxColumn _Col15 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col16 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col17 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col18 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col19 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col20 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col21 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col22 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col23 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col24 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col25 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col26 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col27 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col28 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col29 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col30 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col31 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col32 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col33 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col34 = new DataGridViewTextBoxColumn();
+            // The twenty columns have no header text, so they are reached only by position. They
+            // copy the coil grid's columns in the same order, copy_SR at index 0 through
+            // copy_Remarks at index 19.
+            DataGridViewTextBoxColumn copy_SR = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_iSrNo = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_iCode = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Batch = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_HRC = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Heat = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Pallet = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Grade = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Finish = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_EDGE = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Quality = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Width = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Thickness = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_SlitSize = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Qty = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_CoilCode = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_PO_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_POi_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_POic_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn copy_Remarks = new DataGridViewTextBoxColumn();
 
-            // Every column except _Col22 is hidden. Even _Col22 never shows on screen while the
-            // grid itself stays invisible.
-            _Col15.Visible = false;
-            _Col16.Visible = false;
-            _Col17.Visible = false;
-            _Col18.Visible = false;
-            _Col19.Visible = false;
-            _Col20.Visible = false;
-            _Col21.Visible = false;
-            _Col23.Visible = false;
-            _Col24.Visible = false;
-            _Col25.Visible = false;
-            _Col26.Visible = false;
-            _Col27.Visible = false;
-            _Col28.Visible = false;
-            _Col29.Visible = false;
-            _Col30.Visible = false;
-            _Col31.Visible = false;
-            _Col32.Visible = false;
-            _Col33.Visible = false;
-            _Col34.Visible = false;
+            // Every column except copy_Grade is hidden. Even copy_Grade never shows on screen while
+            // the grid itself stays invisible.
+            copy_SR.Visible = false;
+            copy_iSrNo.Visible = false;
+            copy_iCode.Visible = false;
+            copy_Batch.Visible = false;
+            copy_HRC.Visible = false;
+            copy_Heat.Visible = false;
+            copy_Pallet.Visible = false;
+            copy_Finish.Visible = false;
+            copy_EDGE.Visible = false;
+            copy_Quality.Visible = false;
+            copy_Width.Visible = false;
+            copy_Thickness.Visible = false;
+            copy_SlitSize.Visible = false;
+            copy_Qty.Visible = false;
+            copy_CoilCode.Visible = false;
+            copy_PO_ID.Visible = false;
+            copy_POi_ID.Visible = false;
+            copy_POic_ID.Visible = false;
+            copy_Remarks.Visible = false;
 
-            this.dgV_Second2.Columns.Add(_Col15);
-            this.dgV_Second2.Columns.Add(_Col16);
-            this.dgV_Second2.Columns.Add(_Col17);
-            this.dgV_Second2.Columns.Add(_Col18);
-            this.dgV_Second2.Columns.Add(_Col19);
-            this.dgV_Second2.Columns.Add(_Col20);
-            this.dgV_Second2.Columns.Add(_Col21);
-            this.dgV_Second2.Columns.Add(_Col22);
-            this.dgV_Second2.Columns.Add(_Col23);
-            this.dgV_Second2.Columns.Add(_Col24);
-            this.dgV_Second2.Columns.Add(_Col25);
-            this.dgV_Second2.Columns.Add(_Col26);
-            this.dgV_Second2.Columns.Add(_Col27);
-            this.dgV_Second2.Columns.Add(_Col28);
-            this.dgV_Second2.Columns.Add(_Col29);
-            this.dgV_Second2.Columns.Add(_Col30);
-            this.dgV_Second2.Columns.Add(_Col31);
-            this.dgV_Second2.Columns.Add(_Col32);
-            this.dgV_Second2.Columns.Add(_Col33);
-            this.dgV_Second2.Columns.Add(_Col34);
+            this.dgV_Second2.Columns.Add(copy_SR);
+            this.dgV_Second2.Columns.Add(copy_iSrNo);
+            this.dgV_Second2.Columns.Add(copy_iCode);
+            this.dgV_Second2.Columns.Add(copy_Batch);
+            this.dgV_Second2.Columns.Add(copy_HRC);
+            this.dgV_Second2.Columns.Add(copy_Heat);
+            this.dgV_Second2.Columns.Add(copy_Pallet);
+            this.dgV_Second2.Columns.Add(copy_Grade);
+            this.dgV_Second2.Columns.Add(copy_Finish);
+            this.dgV_Second2.Columns.Add(copy_EDGE);
+            this.dgV_Second2.Columns.Add(copy_Quality);
+            this.dgV_Second2.Columns.Add(copy_Width);
+            this.dgV_Second2.Columns.Add(copy_Thickness);
+            this.dgV_Second2.Columns.Add(copy_SlitSize);
+            this.dgV_Second2.Columns.Add(copy_Qty);
+            this.dgV_Second2.Columns.Add(copy_CoilCode);
+            this.dgV_Second2.Columns.Add(copy_PO_ID);
+            this.dgV_Second2.Columns.Add(copy_POi_ID);
+            this.dgV_Second2.Columns.Add(copy_POic_ID);
+            this.dgV_Second2.Columns.Add(copy_Remarks);
             this.dgV_Second2.Refresh();
 
             #endregion
@@ -366,176 +367,176 @@ namespace NorsaTra
             this.dgV_Second3.Columns.Clear();
             this.dgV_Second3.Rows.Clear();
 
-            DataGridViewTextBoxColumn _Col28 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col28i = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col00 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col28p = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col29 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col30 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col31 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col32 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col33 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col34 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col35 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_SR = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_iSrNo = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_IName = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_iCode = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_PONo = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_PODate = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Quality = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Width = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Thickness = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_SlitSize = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_Qty = new DataGridViewTextBoxColumn();
             
-            DataGridViewTextBoxColumn _Col28p_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col28pi_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn _Col28pic_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_PO_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_POi_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn col_POic_ID = new DataGridViewTextBoxColumn();
 
 
 
             // 
-            // _Col28
+            // col_SR
             // 
-            _Col28.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            _Col28.HeaderText = "SR.";
-            _Col28.ReadOnly = true;
-            _Col28.Width = 40;
-            _Col28.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            col_SR.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            col_SR.HeaderText = "SR.";
+            col_SR.ReadOnly = true;
+            col_SR.Width = 40;
+            col_SR.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             // 
-            // _Col00
+            // col_IName
             // 
-            _Col00.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col00.HeaderText = "Item Name";
+            col_IName.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_IName.HeaderText = "Item Name";
             // The item name column is hidden for every user, yet it still takes index 2 in the Add
             // order below.
-            _Col00.Visible = false;
-            _Col00.ReadOnly = true;
-            _Col00.Width = 200;
-            _Col00.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_IName.Visible = false;
+            col_IName.ReadOnly = true;
+            col_IName.Width = 200;
+            col_IName.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
             // The same user-code rule as the coil grid applies here. The ID columns are shown only
             // for code 1 and are hidden, not left out, for everyone else, so indices stay fixed.
             if (TELNOLOR_MDIParent.Coils_User_Code == 1)
             {
                 // 
-                // _Col28i
+                // col_iSrNo
                 // 
-                _Col28i.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col28i.HeaderText = "iSrNo";
-                _Col28i.Width = 100;
-                _Col28i.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iSrNo.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iSrNo.HeaderText = "iSrNo";
+                col_iSrNo.Width = 100;
+                col_iSrNo.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 // 
-                // _Col28p
+                // col_iCode
                 // 
-                _Col28p.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col28p.HeaderText = "iCode";
-                _Col28p.Width = 100;
-                _Col28p.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iCode.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_iCode.HeaderText = "iCode";
+                col_iCode.Width = 100;
+                col_iCode.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // 
-                // _Col28p_ID
+                // col_PO_ID
                 // 
-                _Col28p_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col28p_ID.HeaderText = "PO_ID";
-                _Col28p_ID.Width = 100;
-                _Col28p_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_PO_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_PO_ID.HeaderText = "PO_ID";
+                col_PO_ID.Width = 100;
+                col_PO_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // 
-                // _Col28pi_ID
+                // col_POi_ID
                 // 
-                _Col28pi_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col28pi_ID.HeaderText = "POi_ID";
-                _Col28pi_ID.Width = 100;
-                _Col28pi_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POi_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POi_ID.HeaderText = "POi_ID";
+                col_POi_ID.Width = 100;
+                col_POi_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // 
-                // _Col28pic_ID
+                // col_POic_ID
                 // 
-                _Col28pic_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                _Col28pic_ID.HeaderText = "POic_ID";
-                _Col28pic_ID.Width = 100;
-                _Col28pic_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POic_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                col_POic_ID.HeaderText = "POic_ID";
+                col_POic_ID.Width = 100;
+                col_POic_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             }
             else
             {
                 // 
-                // _Col28i
+                // col_iSrNo
                 // 
-                _Col28i.Visible = false;
+                col_iSrNo.Visible = false;
                 // 
-                // _Col28p
+                // col_iCode
                 // 
-                _Col28p.Visible = false;
+                col_iCode.Visible = false;
                 // 
-                // _Col28p_ID
+                // col_PO_ID
                 // 
-                _Col28p_ID.Visible = false;
+                col_PO_ID.Visible = false;
                 // 
-                // _Col28pi_ID
+                // col_POi_ID
                 // 
-                _Col28pi_ID.Visible = false;
+                col_POi_ID.Visible = false;
                 // 
-                // _Col28pic_ID
+                // col_POic_ID
                 // 
-                _Col28pic_ID.Visible = false;
+                col_POic_ID.Visible = false;
             }            
             // 
-            // _Col29
+            // col_PONo
             // 
-            _Col29.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col29.HeaderText = "PO No";
-            _Col29.Width = 100;
-            _Col29.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_PONo.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_PONo.HeaderText = "PO No";
+            col_PONo.Width = 100;
+            col_PONo.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col30
+            // col_PODate
             // 
-            _Col30.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col30.HeaderText = "PO Date";
-            _Col30.Width = 100;
-            _Col30.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_PODate.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_PODate.HeaderText = "PO Date";
+            col_PODate.Width = 100;
+            col_PODate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col31
+            // col_Quality
             // 
-            _Col31.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col31.HeaderText = "Quality";
-            _Col31.Width = 100;
-            _Col31.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;            
+            col_Quality.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_Quality.HeaderText = "Quality";
+            col_Quality.Width = 100;
+            col_Quality.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;            
             // 
-            // _Col32
+            // col_Width
             // 
-            _Col32.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col32.HeaderText = "Width";
-            _Col32.Width = 80;
-            _Col32.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Width.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Width.HeaderText = "Width";
+            col_Width.Width = 80;
+            col_Width.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             // 
-            // _Col33
+            // col_Thickness
             // 
-            _Col33.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col33.HeaderText = "Thickness";
-            _Col33.Width = 100;
-            _Col33.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Thickness.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Thickness.HeaderText = "Thickness";
+            col_Thickness.Width = 100;
+            col_Thickness.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             // 
-            // _Col34
+            // col_SlitSize
             // 
-            _Col34.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _Col34.HeaderText = "Slit Size";
-            _Col34.Width = 100;
-            _Col34.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_SlitSize.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            col_SlitSize.HeaderText = "Slit Size";
+            col_SlitSize.Width = 100;
+            col_SlitSize.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             // 
-            // _Col35
+            // col_Qty
             // 
-            _Col35.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            _Col35.HeaderText = "**Qty.";
-            _Col35.Width = 100;
-            _Col35.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Qty.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            col_Qty.HeaderText = "**Qty.";
+            col_Qty.Width = 100;
+            col_Qty.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             // The Add order sets the indices: SR. at 0, iSrNo at 1, Item Name at 2, iCode at 3, PO
             // No at 4, through Qty. at 10, and the three PO ID columns at 11 to 13. Reordering
             // these lines moves every index after the change.
-            this.dgV_Second3.Columns.Add(_Col28);
-            this.dgV_Second3.Columns.Add(_Col28i);
-            this.dgV_Second3.Columns.Add(_Col00);
-            this.dgV_Second3.Columns.Add(_Col28p);
-            this.dgV_Second3.Columns.Add(_Col29);
-            this.dgV_Second3.Columns.Add(_Col30);
-            this.dgV_Second3.Columns.Add(_Col31);
-            this.dgV_Second3.Columns.Add(_Col32);
-            this.dgV_Second3.Columns.Add(_Col33);
-            this.dgV_Second3.Columns.Add(_Col34);
-            this.dgV_Second3.Columns.Add(_Col35);
-            this.dgV_Second3.Columns.Add(_Col28p_ID);
-            this.dgV_Second3.Columns.Add(_Col28pi_ID);
-            this.dgV_Second3.Columns.Add(_Col28pic_ID);
+            this.dgV_Second3.Columns.Add(col_SR);
+            this.dgV_Second3.Columns.Add(col_iSrNo);
+            this.dgV_Second3.Columns.Add(col_IName);
+            this.dgV_Second3.Columns.Add(col_iCode);
+            this.dgV_Second3.Columns.Add(col_PONo);
+            this.dgV_Second3.Columns.Add(col_PODate);
+            this.dgV_Second3.Columns.Add(col_Quality);
+            this.dgV_Second3.Columns.Add(col_Width);
+            this.dgV_Second3.Columns.Add(col_Thickness);
+            this.dgV_Second3.Columns.Add(col_SlitSize);
+            this.dgV_Second3.Columns.Add(col_Qty);
+            this.dgV_Second3.Columns.Add(col_PO_ID);
+            this.dgV_Second3.Columns.Add(col_POi_ID);
+            this.dgV_Second3.Columns.Add(col_POic_ID);
             this.dgV_Second3.Refresh();
         }
 
@@ -573,7 +574,7 @@ namespace NorsaTra
         {
             this.Cursor = Cursors.WaitCursor;
 
-            NorsaTra.BusinessLayer.DataObject DtaObj = new NorsaTra.BusinessLayer.DataObject();
+            NorsaTra.BusinessLayer.DataObject dataObject = new NorsaTra.BusinessLayer.DataObject();
 
             try
             {
@@ -589,15 +590,15 @@ namespace NorsaTra
                 cbBox1.Items.Clear();
 
                 // The date on the picker decides which suppliers the lookup returns.
-                DtaObj.DO_Date11 = dtPicker1.Value;
+                dataObject.DO_Date11 = dtPicker1.Value;
 
-                DataTable dt = NorsaTra.DataLayer.DataProvider_1Reporting.Get_PName_From_UseBy_POinfo(DtaObj);
+                DataTable dt = DataProvider_1Reporting.Get_PName_From_UseBy_POinfo(dataObject);
 
                 // A blank row is inserted at position 0, so the list opens with an empty choice
                 // ahead of the suppliers. An empty ItemArray leaves every field at its default.
-                DataRow dr_ = dt.NewRow();
-                dr_.ItemArray = new object[0];
-                dt.Rows.InsertAt(dr_, 0);
+                DataRow blankRow = dt.NewRow();
+                blankRow.ItemArray = new object[0];
+                dt.Rows.InsertAt(blankRow, 0);
 
                 // DisplayMember is set before DataSource so that items show pi_name from the
                 // moment of binding, and not the row object's text.
