@@ -31,7 +31,7 @@ namespace NorsaTra
             #endregion
 
             #region Join Run For Controls Readonly, Visibility, Fonts...
-            TELNOLOR_Setting settingWL = new TELNOLOR_Setting(); settingWL.Form_Setting(this);
+            TELNOLOR_Setting setting = new TELNOLOR_Setting(); setting.Form_Setting(this);
             #endregion
 
             #region Join Run For Title Name...
@@ -44,7 +44,7 @@ namespace NorsaTra
             #endregion
 
             #region DataGridView
-            Load_Setting_dgV_Second();
+            Load_Setting_dgView();
 
             // Looping For Add Row ....
             Get_Details_LOAD();
@@ -97,7 +97,7 @@ namespace NorsaTra
             dgView1.Focus();
         }
 
-        private void Load_Setting_dgV_Second()
+        private void Load_Setting_dgView()
         {
             DataObject vs = new DataObject();
 
@@ -395,16 +395,16 @@ namespace NorsaTra
                 #region Read Only For "ICode" ...
                 if ((dgView1.CurrentRow.Cells[2].Value + string.Empty).Length == 0)
                 {
-                    for (int RdOlR_SetForICode = 2; RdOlR_SetForICode < 19; RdOlR_SetForICode++)
+                    for (int column = 2; column < 19; column++)
                     {
-                        dgView1.CurrentRow.Cells[RdOlR_SetForICode].ReadOnly = true;
+                        dgView1.CurrentRow.Cells[column].ReadOnly = true;
                     }
                 }
                 else
                 {
-                    for (int RdOlR_SetForICodeFalse = 2; RdOlR_SetForICodeFalse < 19; RdOlR_SetForICodeFalse++)
+                    for (int column = 2; column < 19; column++)
                     {
-                        dgView1.CurrentRow.Cells[RdOlR_SetForICodeFalse].ReadOnly = false;
+                        dgView1.CurrentRow.Cells[column].ReadOnly = false;
                     }
                 }
                 #endregion
@@ -544,25 +544,25 @@ namespace NorsaTra
                                     dgView1.CurrentRow.Cells[23].Value = dr["ii_unit_itm"].ToString();
                                     dgView1.CurrentRow.Cells[24].Value = dr["ii_per_box"].ToString();
                                     
-                                    for (int RdOlR_SetForICode = 2; RdOlR_SetForICode < 19; RdOlR_SetForICode++)
+                                    for (int column = 2; column < 19; column++)
                                     {
-                                        dgView1.CurrentRow.Cells[RdOlR_SetForICode].ReadOnly = true;
+                                        dgView1.CurrentRow.Cells[column].ReadOnly = true;
                                     }
                                 }
                             }
                             else
                             {
-                                for (int RdOlR_SetForICodeFalse = 2; RdOlR_SetForICodeFalse < 19; RdOlR_SetForICodeFalse++)
+                                for (int column = 2; column < 19; column++)
                                 {
-                                    dgView1.CurrentRow.Cells[RdOlR_SetForICodeFalse].ReadOnly = false;
+                                    dgView1.CurrentRow.Cells[column].ReadOnly = false;
                                 }
                             }
                         }
                         catch
                         {
-                            for (int RdOlR_SetForICodeFalse = 2; RdOlR_SetForICodeFalse < 19; RdOlR_SetForICodeFalse++)
+                            for (int column = 2; column < 19; column++)
                             {
-                                dgView1.CurrentRow.Cells[RdOlR_SetForICodeFalse].ReadOnly = false;
+                                dgView1.CurrentRow.Cells[column].ReadOnly = false;
                             }
                         }
                         #endregion

@@ -461,10 +461,10 @@ namespace NorsaTra
         private void OpStock_RAW_Modify_Load(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            var telnoLor_Setting = new TELNOLOR_Setting();
-            telnoLor_Setting.Form_Setting(this);
+            var setting = new TELNOLOR_Setting();
+            setting.Form_Setting(this);
             Text = "Modify Opening Stock.";
-            label1.Visible = (label2.Visible = (label3.Visible = (label4.Visible = (ctBox9.Enabled = (ctBox10.Enabled = (ctBox11.Enabled = false))))));
+            label1.Visible = label2.Visible = label3.Visible = label4.Visible = ctBox9.Enabled = ctBox10.Enabled = ctBox11.Enabled = false;
             var dataObject = new DataObject();
             dataObject.DO_Puric_ID = label1.Text;
             dataObject.DO_Puric_Pur_ID = label2.Text;
@@ -537,9 +537,7 @@ namespace NorsaTra
                     dataObject.DO_Puric_SlitSize = ntBox3.Text;
                     dataObject.DO_Puric_Quantity = ntBox4.Text;
                     dataObject.DO_Puric_Remarks = ctBox12.Text;
-                    var dgq_Common_Functions =
-                        dataObject.StringQueries1;
-                    dgq_Common_Functions.Add("UPDATE pur_coils SET" +
+                    dataObject.StringQueries1.Add("UPDATE pur_coils SET" +
                                              "    puric_batch = '" + SqlText(dataObject.DO_Puric_BatchNo) +
                                              "', puric_hrc = '" + SqlText(dataObject.DO_Puric_HRC) + "', puric_heat = '" +
                                              SqlText(dataObject.DO_Puric_HeatNo) +
@@ -561,9 +559,9 @@ namespace NorsaTra
                                              "'  AND puric_puri_id = '" + SqlText(dataObject.DO_Puric_Puri_ID) +
                                              "' " +
                                              " AND puric_type = '2' ");
-                    var text = DataProvider_Insert.Complete_Entry_Execute_With_ShowError(dataObject);
+                    var saveError = DataProvider_Insert.Complete_Entry_Execute_With_ShowError(dataObject);
                     Cursor = Cursors.Default;
-                    if (string.IsNullOrEmpty(text))
+                    if (string.IsNullOrEmpty(saveError))
                     {
                         MessageBox.Show("Your 1 records have been successfully SAVED...! ",
                             TELNOLOR_MDIParent.Heading_Message,
@@ -571,7 +569,7 @@ namespace NorsaTra
                         Close();
                         return;
                     }
-                    MessageBox.Show("SORRY, Record not save, Please check & try again. \n\n Error as under : \n" + text,
+                    MessageBox.Show("SORRY, Record not save, Please check & try again. \n\n Error as under : \n" + saveError,
                         TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else

@@ -68,35 +68,33 @@ namespace NorsaTra
             dgView1.Rows.Clear();
             //*****************************************
             DataGridViewTextBoxColumn dgv1_SRNO = new DataGridViewTextBoxColumn();
-            // The variable names do not match the headers or the data they carry. For example,
-            // dgv1_Proheat is titled "HRC/Plate" and is filled from puric_hrc. Only the position
-            // in the Columns.Add list below counts.
-            DataGridViewTextBoxColumn dgv1_ITEM_NM_AMT = new DataGridViewTextBoxColumn();
+            // Each column is filled by its position in the Columns.Add list below.
+            DataGridViewTextBoxColumn dgv1_IName = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_iCode = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_Batch = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Proheat = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Propallet = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Prograde = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Profinish = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Proedge = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Pro_QUALITY = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Prowidth = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_proThick = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Proslitsize = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_Proquantity = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_HRC = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Heat = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Pallet = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Grade = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Finish = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_EDGE = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Quality = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Width = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Thickness = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_SlitSize = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_unit_code = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Qty = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_Coil_No = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_remark = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_Remarks = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_puric_ModDt = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_qDigit = new DataGridViewTextBoxColumn();
             //-------------
             DataGridViewTextBoxColumn dgv1_puric_id = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn dgv1_unit_code_1 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_UNIT = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv1_Per_Box = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn customerIdDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn customerIdDataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn customerIdDataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Puric_Pur_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Puric_Puri_ID = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn dgv1_Puric_POic_ID = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn dgv_UID_NAME = new DataGridViewTextBoxColumn();
             //**********************************
             dgv1_SRNO.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -104,10 +102,10 @@ namespace NorsaTra
             dgv1_SRNO.Width = 40;
             dgv1_SRNO.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             //----------
-            dgv1_ITEM_NM_AMT.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_ITEM_NM_AMT.HeaderText = "Item Name";
-            dgv1_ITEM_NM_AMT.Width = 300;
-            dgv1_ITEM_NM_AMT.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_IName.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_IName.HeaderText = "Item Name";
+            dgv1_IName.Width = 300;
+            dgv1_IName.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //---------- 
             if (TELNOLOR_MDIParent.Coils_User_Code == 1)
             {
@@ -143,20 +141,20 @@ namespace NorsaTra
                 dgv1_Per_Box.Width = 100;
                 dgv1_Per_Box.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 //----------
-                customerIdDataGridViewTextBoxColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                customerIdDataGridViewTextBoxColumn.HeaderText = "dgv1_Puric_Pur_ID";
-                customerIdDataGridViewTextBoxColumn.Width = 100;
-                customerIdDataGridViewTextBoxColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_Pur_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_Pur_ID.HeaderText = "dgv1_Puric_Pur_ID";
+                dgv1_Puric_Pur_ID.Width = 100;
+                dgv1_Puric_Pur_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 //---------
-                customerIdDataGridViewTextBoxColumn1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                customerIdDataGridViewTextBoxColumn1.HeaderText = "dgv1_Puric_Puri_ID";
-                customerIdDataGridViewTextBoxColumn1.Width = 100;
-                customerIdDataGridViewTextBoxColumn1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_Puri_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_Puri_ID.HeaderText = "dgv1_Puric_Puri_ID";
+                dgv1_Puric_Puri_ID.Width = 100;
+                dgv1_Puric_Puri_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 //---------
-                customerIdDataGridViewTextBoxColumn2.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                customerIdDataGridViewTextBoxColumn2.HeaderText = "dgv1_Puric_POic_ID";
-                customerIdDataGridViewTextBoxColumn2.Width = 100;
-                customerIdDataGridViewTextBoxColumn2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_POic_ID.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv1_Puric_POic_ID.HeaderText = "dgv1_Puric_POic_ID";
+                dgv1_Puric_POic_ID.Width = 100;
+                dgv1_Puric_POic_ID.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
             else
             {
@@ -168,9 +166,9 @@ namespace NorsaTra
                 dgv1_qDigit.Visible = false;
                 dgv1_unit_code.Visible = false;
                 dgv1_Per_Box.Visible = false;
-                customerIdDataGridViewTextBoxColumn.Visible = false;
-                customerIdDataGridViewTextBoxColumn1.Visible = false;
-                customerIdDataGridViewTextBoxColumn2.Visible = false;
+                dgv1_Puric_Pur_ID.Visible = false;
+                dgv1_Puric_Puri_ID.Visible = false;
+                dgv1_Puric_POic_ID.Visible = false;
             }
             //----------
             dgv1_Batch.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -178,71 +176,71 @@ namespace NorsaTra
             dgv1_Batch.Width = 95;
             dgv1_Batch.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Proheat.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Proheat.HeaderText = "HRC/Plate";
-            dgv1_Proheat.Width = 95;
-            dgv1_Proheat.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_HRC.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_HRC.HeaderText = "HRC/Plate";
+            dgv1_HRC.Width = 95;
+            dgv1_HRC.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Propallet.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Propallet.HeaderText = "Heat No";
-            dgv1_Propallet.Width = 95;
-            dgv1_Propallet.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Heat.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Heat.HeaderText = "Heat No";
+            dgv1_Heat.Width = 95;
+            dgv1_Heat.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Prograde.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Prograde.HeaderText = "Pallet";
-            dgv1_Prograde.Width = 110;
-            dgv1_Prograde.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Pallet.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Pallet.HeaderText = "Pallet";
+            dgv1_Pallet.Width = 110;
+            dgv1_Pallet.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Profinish.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Profinish.HeaderText = "Grade";
-            dgv1_Profinish.Width = 110;
-            dgv1_Profinish.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Grade.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Grade.HeaderText = "Grade";
+            dgv1_Grade.Width = 110;
+            dgv1_Grade.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Proedge.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Proedge.HeaderText = "Finish";
-            dgv1_Proedge.Width = 95;
-            dgv1_Proedge.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Finish.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Finish.HeaderText = "Finish";
+            dgv1_Finish.Width = 95;
+            dgv1_Finish.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Pro_QUALITY.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Pro_QUALITY.HeaderText = "EDGE";
-            dgv1_Pro_QUALITY.Width = 95;
-            dgv1_Pro_QUALITY.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_EDGE.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_EDGE.HeaderText = "EDGE";
+            dgv1_EDGE.Width = 95;
+            dgv1_EDGE.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_Prowidth.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv1_Prowidth.HeaderText = "Quality";
-            dgv1_Prowidth.MaxInputLength = 20;
-            dgv1_Prowidth.Width = 95;
-            dgv1_Prowidth.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Quality.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv1_Quality.HeaderText = "Quality";
+            dgv1_Quality.MaxInputLength = 20;
+            dgv1_Quality.Width = 95;
+            dgv1_Quality.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //----------
-            dgv1_proThick.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgv1_proThick.HeaderText = "Width";
-            dgv1_proThick.Width = 95;
-            dgv1_proThick.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Width.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Width.HeaderText = "Width";
+            dgv1_Width.Width = 95;
+            dgv1_Width.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             //----------
-            dgv1_Proslitsize.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgv1_Proslitsize.HeaderText = "Thickness";
-            dgv1_Proslitsize.Width = 95;
-            dgv1_Proslitsize.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Thickness.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Thickness.HeaderText = "Thickness";
+            dgv1_Thickness.Width = 95;
+            dgv1_Thickness.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             //----------
-            dgv1_Proquantity.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv1_Proquantity.HeaderText = "Slit Size";
-            dgv1_Proquantity.Width = 95;
-            dgv1_Proquantity.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_SlitSize.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_SlitSize.HeaderText = "Slit Size";
+            dgv1_SlitSize.Width = 95;
+            dgv1_SlitSize.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             //----------
-            dgv1_Coil_No.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgv1_Coil_No.HeaderText = "Qty.";
-            dgv1_Coil_No.Width = 95;
-            dgv1_Coil_No.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Qty.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgv1_Qty.HeaderText = "Qty.";
+            dgv1_Qty.Width = 95;
+            dgv1_Qty.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             //----------
-            dgv1_unit_code_1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv1_unit_code_1.HeaderText = "UNIT";
-            dgv1_unit_code_1.Width = 90;
-            dgv1_unit_code_1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_UNIT.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_UNIT.HeaderText = "UNIT";
+            dgv1_UNIT.Width = 90;
+            dgv1_UNIT.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             //----------
-            dgv1_remark.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv1_remark.HeaderText = "Coil No.";
-            dgv1_remark.Width = 100;
-            dgv1_remark.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_Coil_No.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgv1_Coil_No.HeaderText = "Coil No.";
+            dgv1_Coil_No.Width = 100;
+            dgv1_Coil_No.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             //----------
             dgv1_Remarks.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dgv1_Remarks.HeaderText = "Remarks";
@@ -261,22 +259,22 @@ namespace NorsaTra
             // fills cells by that same order. There are 27 columns: puric_id lands at 20,
             // puric_pur_id at 23 and puric_puri_id at 24. The delete and modify handlers read
             // those three by number, so moving, adding or removing a column here shifts them.
-            this.dgView1.Columns.Add(dgv1_ITEM_NM_AMT);
+            this.dgView1.Columns.Add(dgv1_IName);
             this.dgView1.Columns.Add(dgv1_iCode);
             this.dgView1.Columns.Add(dgv1_Batch);
-            this.dgView1.Columns.Add(dgv1_Proheat);
-            this.dgView1.Columns.Add(dgv1_Propallet);
-            this.dgView1.Columns.Add(dgv1_Prograde);
-            this.dgView1.Columns.Add(dgv1_Profinish);
-            this.dgView1.Columns.Add(dgv1_Proedge);
-            this.dgView1.Columns.Add(dgv1_Pro_QUALITY);
-            this.dgView1.Columns.Add(dgv1_Prowidth);
-            this.dgView1.Columns.Add(dgv1_proThick);
-            this.dgView1.Columns.Add(dgv1_Proslitsize);
-            this.dgView1.Columns.Add(dgv1_Proquantity);
+            this.dgView1.Columns.Add(dgv1_HRC);
+            this.dgView1.Columns.Add(dgv1_Heat);
+            this.dgView1.Columns.Add(dgv1_Pallet);
+            this.dgView1.Columns.Add(dgv1_Grade);
+            this.dgView1.Columns.Add(dgv1_Finish);
+            this.dgView1.Columns.Add(dgv1_EDGE);
+            this.dgView1.Columns.Add(dgv1_Quality);
+            this.dgView1.Columns.Add(dgv1_Width);
+            this.dgView1.Columns.Add(dgv1_Thickness);
+            this.dgView1.Columns.Add(dgv1_SlitSize);
+            this.dgView1.Columns.Add(dgv1_Qty);
+            this.dgView1.Columns.Add(dgv1_UNIT);
             this.dgView1.Columns.Add(dgv1_Coil_No);
-            this.dgView1.Columns.Add(dgv1_unit_code_1);
-            this.dgView1.Columns.Add(dgv1_remark);
             this.dgView1.Columns.Add(dgv1_Remarks);
             this.dgView1.Columns.Add(dgv1_puric_ModDt);
             this.dgView1.Columns.Add(dgv1_qDigit);
@@ -284,9 +282,9 @@ namespace NorsaTra
             this.dgView1.Columns.Add(dgv1_puric_id);
             this.dgView1.Columns.Add(dgv1_unit_code);
             this.dgView1.Columns.Add(dgv1_Per_Box);
-            this.dgView1.Columns.Add(customerIdDataGridViewTextBoxColumn);
-            this.dgView1.Columns.Add(customerIdDataGridViewTextBoxColumn1);
-            this.dgView1.Columns.Add(customerIdDataGridViewTextBoxColumn2);
+            this.dgView1.Columns.Add(dgv1_Puric_Pur_ID);
+            this.dgView1.Columns.Add(dgv1_Puric_Puri_ID);
+            this.dgView1.Columns.Add(dgv1_Puric_POic_ID);
             this.dgView1.Columns.Add(dgv_UID_NAME);
             //------------
             dgView1.Refresh();
@@ -557,9 +555,9 @@ namespace NorsaTra
                     {
                         //-----------
                         //MODIFY...!
-                        TELNOLOR_MDIParent mdiParent_Sam = (TELNOLOR_MDIParent)this.MdiParent;
+                        TELNOLOR_MDIParent mdiParent = (TELNOLOR_MDIParent)this.MdiParent;
                         OpStock_RAW_Modify Modify_Form = new OpStock_RAW_Modify();
-                        Modify_Form.MdiParent = mdiParent_Sam;
+                        Modify_Form.MdiParent = mdiParent;
                         // The modify form receives the record's three ids through its label texts,
                         // taken from cells 20, 23 and 24.
                         Modify_Form.label1.Text = dgView1.Rows[dgView1.CurrentRow.Index].Cells[20].Value.ToString();   //PUR_ID
