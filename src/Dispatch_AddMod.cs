@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using NorsaTra.DataLayer;
 using NorsaTra.BusinessLayer;
-using System.Collections.Generic;
 using DataObject = NorsaTra.BusinessLayer.DataObject;
 
 namespace NorsaTra
@@ -58,8 +57,8 @@ namespace NorsaTra
         {
             // label2 carries the item code used for filtering and is never shown.
             label1.Visible = label2.Visible = false;
-            TELNOLOR_Setting ss = new TELNOLOR_Setting();
-            ss.Form_Setting(this);
+            TELNOLOR_Setting setting = new TELNOLOR_Setting();
+            setting.Form_Setting(this);
             this.Text = "New entry for Purchase.";
 
             // The date can only be picked within the financial year. The picked date drives both
@@ -257,7 +256,7 @@ namespace NorsaTra
             stocktype.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
             // The add order must match the value order in LOAD_Dispatch_Details' Rows.Add and the
-            // source indices read in LOAD_DiscpatchPackList_for_Sale.
+            // source indices read in LOAD_DispatchPackList_for_Sale.
             dgV_Second1.Columns.Add(sr);
             dgV_Second1.Columns.Add(WIPRI_ID);
             dgV_Second1.Columns.Add(WIPRI_WIPR_ID);
@@ -493,7 +492,7 @@ namespace NorsaTra
             stocktype2.Width = 125;
             stocktype2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            // The add order fixes the column indices. Rows.Add in LOAD_DiscpatchPackList_for_Sale,
+            // The add order fixes the column indices. Rows.Add in LOAD_DispatchPackList_for_Sale,
             // the totals, the delete handler, DATA_SAVE and the CellEnter and CellValidated cases
             // 17 and 20 all read these positions by number.
             dgView1.Columns.Add(sr2);
@@ -540,14 +539,14 @@ namespace NorsaTra
                 cbBox1.DataSource = null;
                 cbBox1.Items.Clear();
                 DO.DO_Date11 = dtPicker1.Value;
-                System.Data.DataTable GTO = DataProvider_1Reporting.Get_ItemName_From_wipp_info_With_Date(DO);
+                System.Data.DataTable itemNames = DataProvider_1Reporting.Get_ItemName_From_wipp_info_With_Date(DO);
                 // An empty row at position 0 makes the list open with a blank choice above the
                 // items.
-                System.Data.DataRow DRW = GTO.NewRow();
-                DRW.ItemArray = new object[] { };
-                GTO.Rows.InsertAt(DRW, 0);
+                System.Data.DataRow blankRow = itemNames.NewRow();
+                blankRow.ItemArray = new object[] { };
+                itemNames.Rows.InsertAt(blankRow, 0);
                 cbBox1.DisplayMember = "ii_name";
-                cbBox1.DataSource = GTO;
+                cbBox1.DataSource = itemNames;
                 // FOR AFTER LOAD CBOX
                 if (!string.IsNullOrEmpty(cbbox1Name))
                 {
@@ -573,7 +572,7 @@ namespace NorsaTra
             {
                 // Return moves on to the next control like Tab. Handled stops the key from also
                 // reaching the combo.
-                System.Windows.Forms.SendKeys.Send("{TAB}");
+                SendKeys.Send("{TAB}");
                 e.Handled = true;
             }
             base.OnKeyDown(e);
@@ -603,9 +602,9 @@ namespace NorsaTra
             {
             }
 
-            // Fnd counts rows actually shown. If every pending coil is already in the list, the
+            // found counts rows actually shown. If every pending coil is already in the list, the
             // "not found" message appears even though the query returned rows.
-            int Fnd = 0;
+            int found = 0;
             DO.DO_Date11 = dtPicker1.Value;
             // label2 holds the item code set when the item box is left. It is the item filter for
             // the stock query.
@@ -623,12 +622,12 @@ namespace NorsaTra
                 foreach (System.Data.DataRow Dr in Ds.Tables[0].Rows)
                 {
                     // A row with a bad date, number or digit value is skipped silently and does
-                    // not count toward Fnd.
+                    // not count toward found.
                     try
                     {
                         // The duplicate key is the five ID cells, each trimmed and joined with "|"
                         // in this order. It must be built exactly as in the tracker add at the end
-                        // of LOAD_DiscpatchPackList_for_Sale and the remove in dgView1_KeyDown.
+                        // of LOAD_DispatchPackList_for_Sale and the remove in dgView1_KeyDown.
                         // Otherwise coils already in the packing list reappear in the pending grid
                         // on reload.
                         if (!LBox_ID_Tracker.Items.Contains(Dr["wipri_id"].ToString().Trim() + "|" + Dr["wipri_wipr_id"].ToString().Trim() + "|" + Dr["wipri_puric_id"].ToString().Trim() + "|" + Dr["wipri_puric_pur_id"].ToString().Trim() + "|" + Dr["wipri_puric_puri_id"].ToString().Trim()))
@@ -660,7 +659,7 @@ namespace NorsaTra
                                 , Dr["wipri_digit"].ToString()
                                 , Dr["STOCK_TYPE"].ToString()
                             );
-                            Fnd++;
+                            found++;
                         }
                     }
                     catch
@@ -672,9 +671,9 @@ namespace NorsaTra
                 dgV_Second1.Focus();
             }
             this.Cursor = Cursors.Default;
-            if (Fnd == 0)
+            if (found == 0)
             {
-                System.Windows.Forms.MessageBox.Show("Pending Stock not found.", TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show("Pending Stock not found.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dgV_Second1.Focus();
             }
         }
@@ -683,19 +682,19 @@ namespace NorsaTra
         #region Add Details on Avaiable Pack List On Form
         private void dgV_Second1_DoubleClick(object sender, EventArgs e)
         {
-            LOAD_DiscpatchPackList_for_Sale();
+            LOAD_DispatchPackList_for_Sale();
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            LOAD_DiscpatchPackList_for_Sale();
+            LOAD_DispatchPackList_for_Sale();
         }
 
         private void dgV_Second1_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                LOAD_DiscpatchPackList_for_Sale();
+                LOAD_DispatchPackList_for_Sale();
             }
         }
 
@@ -704,7 +703,7 @@ namespace NorsaTra
         /// does nothing. It copies that row into the packing list, adds it to the totals, records
         /// its key and removes it from the pending grid.
         /// </summary>
-        private void LOAD_DiscpatchPackList_for_Sale()
+        private void LOAD_DispatchPackList_for_Sale()
         {
             if (dgV_Second1.CurrentRow == null)
             {
@@ -766,8 +765,8 @@ namespace NorsaTra
         {
             if (e.KeyCode == Keys.Control || e.KeyCode == Keys.Delete)
             {
-                System.Windows.Forms.DialogResult Ans = System.Windows.Forms.MessageBox.Show("Are you sure you want to delete this ROW ?", "Conformation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                if (Ans == System.Windows.Forms.DialogResult.Yes)
+                DialogResult answer = MessageBox.Show("Are you sure you want to delete this ROW ?", "Conformation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (answer == DialogResult.Yes)
                 {
                     try
                     {
@@ -854,7 +853,7 @@ namespace NorsaTra
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show("SORRY, Entry not found, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show("SORRY, Entry not found, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -903,7 +902,7 @@ namespace NorsaTra
                     DO.DO_SALE_Remarks = "";
                 }
 
-                int RecodeN = 0, loop = 1;
+                int recordCount = 0, loop = 1;
                 foreach (DataGridViewRow DR in dgView1.Rows)
                 {
                     try
@@ -938,7 +937,7 @@ namespace NorsaTra
                                 // Weight is resent with four decimals, so 12.5 becomes "12.5000".
                                 // An unparsable cell is stored as "0" rather than skipping the
                                 // row.
-                                DO.DO_SItem_Weight = (Convert.ToDouble(DR.Cells[16].Value.ToString())).ToString("0.0000");
+                                DO.DO_SItem_Weight = Convert.ToDouble(DR.Cells[16].Value.ToString()).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_4Digit);
                             }
                             catch
                             {
@@ -947,7 +946,7 @@ namespace NorsaTra
 
                             try
                             {
-                                DO.DO_SItem_GrossWt = (Convert.ToDouble(DR.Cells[17].Value.ToString())).ToString("0.0000");
+                                DO.DO_SItem_GrossWt = Convert.ToDouble(DR.Cells[17].Value.ToString()).ToString(TELNOLOR_MDIParent.Coils_StringRoundof_4Digit);
                             }
                             catch
                             {
@@ -994,13 +993,12 @@ namespace NorsaTra
                             // above, and its statement must be built right here, before the next
                             // row overwrites them. loop numbers the serial column 1, 2, 3 only for
                             // rows that pass the filter.
-                            List<string> SQLStr1 = DO.StringQueries1;
-                            SQLStr1.Add("INSERT INTO dpl_item (dpli_srno, dpli_dt, dpli_no, dpli_fy, dpli_icode, dpli_wipri_id,  dpli_wipri_wipr_id, dpli_wipri_puric_id, dpli_wipri_puric_pur_id, dpli_wipri_puric_puri_id,  dpli_coilnoa, dpli_coilnob, dpli_coilnoc, dpli_coilnon, dpli_batch, dpli_grade, dpli_width, dpli_thick, dpli_meter,  dpli_weight, dpli_gross, dpli_digit, dpli_pcs, dpli_heatno, dpli_dimension, dpli_remarks, dpli_stock_type, dpli_new_dt,  dpli_mod_dt, dpli_uid, dpli_dpl_id ) VALUES ('" + loop++ + "', '" + TELNOLOR_Setting.YYYYmmDD(DO.DO_SItem_Date.ToString()) + "', '" + SqlText(DO.DO_SItem_No) + "', '" + SqlText(DO.DO_SItem_FYear) + "', '" + SqlText(DO.DO_SItem_ICode) + "', '" + SqlText(DO.DO_SItem_wipr_id) + "', '" + SqlText(DO.DO_SItem_wipri_id) + "', '" + SqlText(DO.DO_SItem_puric_id) + "', '" + SqlText(DO.DO_SItem_puric_pur_id) + "', '" + SqlText(DO.DO_SItem_puric_puri_id) + "', '" + SqlText(DO.DO_SItem_coilnoa) + "', '" + SqlText(DO.DO_SItem_coilnob) + "', '" + SqlText(DO.DO_SItem_coilnoc) + "', '" + SqlText(DO.DO_SItem_coilnon) + "', '" + SqlText(DO.DO_SItem_Batch) + "', '" + SqlText(DO.DO_SItem_Grade) + "', '" + SqlText(DO.DO_SItem_Width) + "', '" + SqlText(DO.DO_SItem_Thick) + "', '" + SqlText(DO.DO_SItem_Meter) + "', '" + SqlText(DO.DO_SItem_Weight) + "', '" + SqlText(DO.DO_SItem_GrossWt) + "', '" + SqlText(DO.DO_SItem_Digit) + "', '" + SqlText(DO.DO_SItem_PCS) + "', '" + SqlText(DO.DO_SItem_HeatNo) + "', '" + SqlText(DO.DO_SItem_Dimension) + "', '" + SqlText(DO.DO_SItem_Remarks) + "', '" + SqlText(DO.DO_SItem_StockType) + "', '" + TELNOLOR_Setting.GetCD_MMddyyyyTime() + "', '" + TELNOLOR_Setting.GetCD_MMddyyyyTime() + "', '" + TELNOLOR_MDIParent.Coils_User_Code + "', '");
+                            DO.StringQueries1.Add("INSERT INTO dpl_item (dpli_srno, dpli_dt, dpli_no, dpli_fy, dpli_icode, dpli_wipri_id,  dpli_wipri_wipr_id, dpli_wipri_puric_id, dpli_wipri_puric_pur_id, dpli_wipri_puric_puri_id,  dpli_coilnoa, dpli_coilnob, dpli_coilnoc, dpli_coilnon, dpli_batch, dpli_grade, dpli_width, dpli_thick, dpli_meter,  dpli_weight, dpli_gross, dpli_digit, dpli_pcs, dpli_heatno, dpli_dimension, dpli_remarks, dpli_stock_type, dpli_new_dt,  dpli_mod_dt, dpli_uid, dpli_dpl_id ) VALUES ('" + loop++ + "', '" + TELNOLOR_Setting.YYYYmmDD(DO.DO_SItem_Date.ToString()) + "', '" + SqlText(DO.DO_SItem_No) + "', '" + SqlText(DO.DO_SItem_FYear) + "', '" + SqlText(DO.DO_SItem_ICode) + "', '" + SqlText(DO.DO_SItem_wipr_id) + "', '" + SqlText(DO.DO_SItem_wipri_id) + "', '" + SqlText(DO.DO_SItem_puric_id) + "', '" + SqlText(DO.DO_SItem_puric_pur_id) + "', '" + SqlText(DO.DO_SItem_puric_puri_id) + "', '" + SqlText(DO.DO_SItem_coilnoa) + "', '" + SqlText(DO.DO_SItem_coilnob) + "', '" + SqlText(DO.DO_SItem_coilnoc) + "', '" + SqlText(DO.DO_SItem_coilnon) + "', '" + SqlText(DO.DO_SItem_Batch) + "', '" + SqlText(DO.DO_SItem_Grade) + "', '" + SqlText(DO.DO_SItem_Width) + "', '" + SqlText(DO.DO_SItem_Thick) + "', '" + SqlText(DO.DO_SItem_Meter) + "', '" + SqlText(DO.DO_SItem_Weight) + "', '" + SqlText(DO.DO_SItem_GrossWt) + "', '" + SqlText(DO.DO_SItem_Digit) + "', '" + SqlText(DO.DO_SItem_PCS) + "', '" + SqlText(DO.DO_SItem_HeatNo) + "', '" + SqlText(DO.DO_SItem_Dimension) + "', '" + SqlText(DO.DO_SItem_Remarks) + "', '" + SqlText(DO.DO_SItem_StockType) + "', '" + TELNOLOR_Setting.GetCD_MMddyyyyTime() + "', '" + TELNOLOR_Setting.GetCD_MMddyyyyTime() + "', '" + TELNOLOR_MDIParent.Coils_User_Code + "', '");
 
 
-                            // RecodeN counts the rows queued for insert. With zero, nothing is
+                            // recordCount counts the rows queued for insert. With zero, nothing is
                             // sent and "Details not match" is shown instead.
-                            RecodeN++;
+                            recordCount++;
                         }
                     }
                     catch
@@ -1008,17 +1006,17 @@ namespace NorsaTra
                     }
                 }
 
-                if (RecodeN > 0)
+                if (recordCount > 0)
                 {
                     // An empty or null result means the save succeeded. Any other text is shown as
                     // the error.
-                    string R = DataProvider_Insert.Save_SALE_PackingList_Informations(DO);
+                    string saveError = DataProvider_Insert.Save_SALE_PackingList_Informations(DO);
 
                     this.Cursor = Cursors.Default;
-                    if (string.IsNullOrEmpty(R))
+                    if (string.IsNullOrEmpty(saveError))
                     {
-                        System.Windows.Forms.DialogResult Ans = System.Windows.Forms.MessageBox.Show("Your " + RecodeN + " records have been successfully SAVED...! \nDo you want to add more new records ? \n\nआपके " + RecodeN + " रिकॉर्ड सफलतापूर्वक सहेज लिए गए हैं...! \nक्या आप और नए रिकॉर्ड जोड़ना चाहते हैं ?", TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
-                        if (Ans == System.Windows.Forms.DialogResult.Yes)
+                        DialogResult answer = MessageBox.Show("Your " + recordCount + " records have been successfully SAVED...! \nDo you want to add more new records ? \n\nआपके " + recordCount + " रिकॉर्ड सफलतापूर्वक सहेज लिए गए हैं...! \nक्या आप और नए रिकॉर्ड जोड़ना चाहते हैं ?", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        if (answer == DialogResult.Yes)
                         {
                             // Answering Yes rebuilds both grids and the tracker, fetches the next
                             // list number and zeroes the totals, so a new list can start on the
@@ -1035,19 +1033,19 @@ namespace NorsaTra
                     else
                     {
                         this.Cursor = Cursors.Default;
-                        System.Windows.Forms.MessageBox.Show("SORRY, Record not save, Please check & try again. \n\n Error as under : \n" + R, TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        MessageBox.Show("SORRY, Record not save, Please check & try again. \n\n Error as under : \n" + saveError, TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
                 {
                     this.Cursor = Cursors.Default;
-                    System.Windows.Forms.MessageBox.Show("SORRY, Details not match, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    MessageBox.Show("SORRY, Details not match, Please check & try again.", TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            catch (Exception Ex)
+            catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                System.Windows.Forms.MessageBox.Show("Catch Error" + Ex.Message, TELNOLOR_MDIParent.Heading_Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show("Catch Error" + ex.Message, TELNOLOR_MDIParent.Heading_Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
